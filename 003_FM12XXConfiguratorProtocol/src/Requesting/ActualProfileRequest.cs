@@ -1,0 +1,19 @@
+namespace FM12XXConfigurator.Protocol.Requesting
+{
+    class ActualProfileRequest : IRequestPacket
+    {
+        #region Request
+
+        public string Request
+        {
+            get
+            {
+                // The request is only ".info" followed by the packet end token, with no
+                // parameters.
+                var s = "" + string.Format(Globalization.FormatProvider, ".info{0}", Constants.RequestPacketEndToken);
+                return s;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,12 @@
+namespace Jalterex.Configurator.Mapping
+{
+    /// <summary>
+    /// Result of reading a profile: success, an invalid file, or no data.
+    /// </summary>
+    public enum ProfileReaderResult
+    {
+        Ok,
+        FileNotValid,
+        NoData
+    }
+}
