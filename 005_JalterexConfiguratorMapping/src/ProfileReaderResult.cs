@@ -5,8 +5,9 @@ namespace Jalterex.Configurator.Mapping
     /// </summary>
     public enum ProfileReaderResult
     {
-        Ok,
+        Success,
         FileNotValid,
+        ProfileNotValid,
         NoData
     }
 }
