@@ -595,7 +595,7 @@ namespace Jalterex.Gps
             double m1 = (point1.Lat - center.Lat) / (point1.Long - center.Long);
             double m2 = (center.Lat - point2.Lat) / (center.Long - point2.Long);
 
-            double angle = Rad2Deg(Math.Tanh((m2 - m1) / (1 + m1 * m2)));
+            double angle = Rad2Deg(Math.Atan((m2 - m1) / (1 + m1 * m2)));
             return angle;
         }
 
@@ -634,7 +634,7 @@ namespace Jalterex.Gps
             // Solves the two line equations in slope form for the crossing longitude. Vertical
             // segments produce infinite slopes.
             double nom = point1.Long * (point2.Lat - point1.Lat) / (point2.Long - point1.Long) - point3.Long *
-                (point4.Lat - point3.Lat) / (point4.Long - point3.Long) + point1.Lat - point3.Lat;
+                (point4.Lat - point3.Lat) / (point4.Long - point3.Long) + point3.Lat - point1.Lat;
             double den = (point2.Lat - point1.Lat) / (point2.Long - point1.Long) - (point4.Lat - point3.Lat) / (point4.Long - point3.Long);
 
             // A zero numerator also means a real crossing at longitude 0. That case returns 0,0,
