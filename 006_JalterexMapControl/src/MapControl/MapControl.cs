@@ -49,17 +49,17 @@ namespace Jalterex.MapControl.MapControl
 
         public void DrawShapes(IList<Shape> shapes, bool zoom)
         {
-            _map.DrawShapes(shapes, zoom);
+            _map?.DrawShapes(shapes, zoom);
         }
 
         public void DrawShape(Shape shape)
         {
-            _map.DrawShape(shape);
+            _map?.DrawShape(shape);
         }
 
         public void RemoveShapes()
         {
-            _map.RemoveShapes();
+            _map?.RemoveShapes();
         }
 
         /// <summary>
@@ -72,8 +72,9 @@ namespace Jalterex.MapControl.MapControl
 
         private void MapControl_Load(object sender, EventArgs e)
         {
-            labelLoading.Visible = true;
-            _map.LoadMap();
+            // Without a map only the "not supported" label stays.
+            labelLoading.Visible = _map != null;
+            _map?.LoadMap();
         }
 
         private void Map_OnShapesUpdated(object sender, ShapesUpdatedEventArgs e)
