@@ -85,6 +85,11 @@ namespace FM12XXConfigurator.Common
             Size = size;
         }
 
+        public IOElement(int id, string type, DataTypeEnum size)
+            : this(id, type, (int)size)
+        {
+        }
+
         public IOElement()
         {
         }

@@ -3,8 +3,6 @@ namespace FM12XXConfigurator.Common.ParameterMapping
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using global::FM12XXConfigurator.Common.DatabaseDataSets;
-    using Profile = global::FM12XXConfigurator.Common.DatabaseDataSets.FM12XX_ConfigurationDataSet;
     using global::Jalterex.Configurator.Mapping;
     using System.Linq.Expressions;
 

@@ -9,7 +9,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
         /// </summary>
         public static IParameterMap Profile(this IDataSetCell dataSetCell, int id)
         {
-            return new ParameterMap(ConfigurationProfile.FleetManagement, id + 1000, dataSetCell);
+            return new ParameterMap(ConfigurationProfile.Profile1, id + 1000, dataSetCell);
         }
 
         public static IParameterMap Global(this IDataSetCell dataSetCell, int id)

@@ -11,7 +11,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
     /// Stores a weekly schedule as decimal bytes with a trailing item and sends it as two hex
     /// digits per byte.
     /// </summary>
-    public sealed class WeekTimeDataSetCell : DataSetCell
+    public sealed class WeekTimeDataSetCell : Jalterex.Configurator.Mapping.DataSetCell
     {
         public WeekTimeDataSetCell(string table, string column, params object[] keys)
             : base(table, column, keys)
