@@ -6,14 +6,16 @@ using System.IO.Compression;
 namespace Jalterex.Configurator.Mapping
 {
     /// <summary>
-    /// Parses lines of "KEY:value". Lines with other keys, including the getcfg section markers,
-    /// are skipped, so every parameter comes back typed Unknown and in file order.
+    /// Parses lines of "KEY:value". A parameter takes the type of the getcfg section it stands in
+    /// (Unknown outside the globals and profile sections); lines with other keys are skipped.
     /// </summary>
     public sealed class ConfigurationReader : IDisposable
     {
         private readonly TextReader _reader;
 
         private readonly IList<ConfigurationParameter> _parameters = new List<ConfigurationParameter>();
+
+        private ConfigurationParameterType _type = ConfigurationParameterType.Unknown;
 
         /// <summary>
         /// Keys are matched ignoring case. A repeated header line overwrites the earlier value.
@@ -106,6 +108,10 @@ namespace Jalterex.Configurator.Mapping
                     {
                         return ParseParameter(input);
                     }
+                case "GETCFG":
+                    {
+                        return ParseSection(input);
+                    }
                 case "IMEI":
                 case "MODULETYPE":
                 case "FIRMWAREVERSION":
@@ -127,6 +133,20 @@ namespace Jalterex.Configurator.Mapping
             String value = input.Substring(property.Length + 1);
 
             _values[property] = value;
+
+            return true;
+        }
+
+        private bool ParseSection(String input)
+        {
+            // example:
+            // getcfg:profile start\r\n
+
+            String section = input.Substring("GETCFG".Length + 1).ToLowerInvariant();
+
+            _type = section == "globals start" ? ConfigurationParameterType.Global
+                : section == "profile start" ? ConfigurationParameterType.Profile
+                : ConfigurationParameterType.Unknown;
 
             return true;
         }
@@ -157,7 +177,7 @@ namespace Jalterex.Configurator.Mapping
             // Example: "CFGID:2,16384;0007008680322001v06.58" gives id 2 and value
             // "16384;0007008680322001v06.58". Duplicate ids are all kept.
             String value = input.Substring(endIndex);
-            ConfigurationParameter parameter = new ConfigurationParameter(id, value, ConfigurationParameterType.Unknown);
+            ConfigurationParameter parameter = new ConfigurationParameter(id, value, _type);
             _parameters.Add(parameter);
             return true;
         }

@@ -22,15 +22,15 @@ namespace FM12XXConfigurator.Common.ParameterMapping
             var buttonRow = buttonTable.FindByProfileIdIButtonListId(1, _index);
             string rawValue = buttonRow.IButtonId;
             // Stored and shown values differ in byte order: stored "0A0B0C" reads as "0C0B0A". An
-            // odd-length string gets a leading zero first.
-            return HexConverter.ReverseString(rawValue, 2);
+            // odd-length string gets a leading zero first; an empty one stays empty.
+            return rawValue.Length == 0 ? rawValue : HexConverter.ReverseString(rawValue, 2);
         }
 
         protected override void SetValue(Profile profile, string value)
         {
             // The same pairwise reversal is applied back, so get then set round-trips. An empty
-            // value throws ArgumentException.
-            value = HexConverter.ReverseString(value, 2);
+            // value is stored empty.
+            value = value.Length == 0 ? value : HexConverter.ReverseString(value, 2);
 
             var buttonTable = profile.IButtonList;
             var buttonRow = buttonTable.FindByProfileIdIButtonListId(1, _index);

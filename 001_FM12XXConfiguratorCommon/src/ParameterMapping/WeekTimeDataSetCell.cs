@@ -8,8 +8,7 @@ using System.Linq.Expressions;
 namespace FM12XXConfigurator.Common.ParameterMapping
 {
     /// <summary>
-    /// Stores a weekly schedule as decimal bytes with a trailing item and sends it as two hex
-    /// digits per byte.
+    /// Stores a weekly schedule as decimal bytes and sends it as two hex digits per byte.
     /// </summary>
     public sealed class WeekTimeDataSetCell : Jalterex.Configurator.Mapping.DataSetCell
     {
@@ -31,9 +30,9 @@ namespace FM12XXConfigurator.Common.ParameterMapping
         private static string ToTcpString(string smsWeekTime)
         {
             string[] times = smsWeekTime.Split(',');
-            // The last item is dropped, so "1,16,255" becomes "0110".
-            byte[] bytes = new byte[times.Length - 1];
-            for (int i = 0; i < times.Length - 1; i++)
+            // Every item is kept, so "1,16,255" becomes "0110FF".
+            byte[] bytes = new byte[times.Length];
+            for (int i = 0; i < times.Length; i++)
             {
                 // An item that isn't a byte from 0 to 255 is written as 00.
                 byte.TryParse(times[i], out bytes[i]);
@@ -59,9 +58,8 @@ namespace FM12XXConfigurator.Common.ParameterMapping
                 builder.AppendFormat("{0},", s);
             }
 
-            // Restores the trailing item that ToTcpString drops, so "0110" becomes "1,16,255".
-            builder.Append("255");
-            return builder.ToString();
+            // Drops the last comma, so "0110FF" becomes "1,16,255".
+            return builder.ToString().TrimEnd(',');
         }
 
         public static WeekTimeDataSetCell Create<TDataRow>(Expression<Func<Profile, TypedTableBase<TDataRow>>> tableSelector, Expression<Func<TDataRow, object>> columnSelector, params object[] keys) where TDataRow : DataRow
