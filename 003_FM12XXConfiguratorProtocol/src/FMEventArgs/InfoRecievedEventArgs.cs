@@ -31,7 +31,7 @@ namespace FM12XXConfigurator.Protocol.FMEventArgs
     /// Carries the details of a found device; all fields are set once in a constructor and exposed
     /// read-only.
     /// </summary>
-    public class FM12FoundEventArgs : EventArgs
+    public class FM12XXFoundEventArgs : EventArgs
     {
         #region Members
         private string _imei;
@@ -45,7 +45,7 @@ namespace FM12XXConfigurator.Protocol.FMEventArgs
         /// Empty result: blank IMEI, default firmware version, Error security state, no login
         /// required and a zero login count.
         /// </summary>
-        public FM12FoundEventArgs()
+        public FM12XXFoundEventArgs()
         {
             _imei = String.Empty;
             _fwVersion = new FirmwareVersion();
@@ -57,7 +57,7 @@ namespace FM12XXConfigurator.Protocol.FMEventArgs
         /// Stores the given values as they are; null arguments are not checked and pass straight
         /// through to the properties.
         /// </summary>
-        public FM12FoundEventArgs(string imei, FirmwareVersion fwversion, SecurityState securityStatus, bool loginRequired, Byte loginCounter)
+        public FM12XXFoundEventArgs(string imei, FirmwareVersion fwversion, SecurityState securityStatus, bool loginRequired, Byte loginCounter)
         {
             _imei = imei;
             _fwVersion = fwversion;

@@ -12,7 +12,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         /// The login flag is a single digit and the counter takes all digits after it. For example,
         /// "...,512" gives flag 5 and counter 12.
         /// </summary>
-        private static readonly Regex cfg_connectRegex = new Regex(@"\[CONF.SECURITY\]->(?<imei>\d{1,15}),(?<version>\d{2}\.\d{2}\.\d{2}),(?<hash>(\d|\w)+),(?<loginRequired>\d)(?<loginCounter>\d+)" + Constants.ResponsePacketEndToken,
+        private static readonly Regex cfg_connectRegex = new Regex(@"\[CONF.SECURITY\]->(?<imei>\d{1,15}),(?<version>\d{2}\.\d{2}\.\d{2}),(?<hash>(\d|\w)+),(?<loginRequired>\d)(?<loginCounter>\d+)" + Protocol.Constants.ResponsePacketEndToken,
                                                                      RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
         private Match cfg_connectMatch;

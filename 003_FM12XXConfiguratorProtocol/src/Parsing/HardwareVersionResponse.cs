@@ -11,7 +11,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         /// <summary>
         /// This needs CRLF, not just CR. The greedy group runs to the last CRLF in the input.
         /// </summary>
-        private static readonly Regex versionRegex = new Regex(@"hw:(?<version>.+)" + Constants.CRLF,    // hw:FM1230.2b
+        private static readonly Regex versionRegex = new Regex(@"hw:(?<version>.+)" + Protocol.Constants.CRLF,    // hw:FM1230.2b
                                                                RegexOptions.Compiled | RegexOptions.CultureInvariant);
         /// <summary>
         /// When there is no match, a default HardwareVersion is returned and IsValid is false.

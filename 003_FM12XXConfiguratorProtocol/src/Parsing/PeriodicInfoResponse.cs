@@ -16,7 +16,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         /// layout.
         /// </summary>
         private static readonly string regexString = @".*-\[PERIODIC\.ONLINE\.INFO\]:\x0D\x0A\x0D\x0A\x0D\x0A Code Version:\x09\x09(?<codeVersion>\d+\.\d+\.\d+).*" 
-                                                    + Constants.ResponsePacketEndToken;
+                                                    + Protocol.Constants.ResponsePacketEndToken;
 
         #endregion
 

@@ -75,7 +75,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
                     if (id == 22)
                     {
                         dr = defaults.Tables["SmsEvent"].Rows[element - 22];
-                        defaultcmd = string.Format("S:SMS_Event:{0},{1},{2},{3}{4}", dr["EventNum"], dr["Enable"], dr["NumberIndex"], dr["Text"], Constants.ResponsePacketEndToken);
+                        defaultcmd = string.Format("S:SMS_Event:{0},{1},{2},{3}{4}", dr["EventNum"], dr["Enable"], dr["NumberIndex"], dr["Text"], Protocol.Constants.ResponsePacketEndToken);
                         
                         // Only a default SmsEvent line can repair a failed SmsEvent parse. Other
                         // parsers already added their own default row.

@@ -40,9 +40,9 @@ namespace FM12XXConfigurator.Protocol.Parsing
         {
             get { return String.Format("S:GNSS:0{0}", Constants.ResponsePacketEndToken); }
         }
-        public short Id
+        public short ID
         {
-            get { return 20; }
+            get { return 62; }
         }
     }
 }

@@ -47,7 +47,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             get
             {
                 return string.Format(
-                     "P:SGprs:0,,,,,,0,0,,,{0}",
+                     "P:SGprs:0,,,,,,0,0,,{0}",
                      Constants.ResponsePacketEndToken);
             }
         }

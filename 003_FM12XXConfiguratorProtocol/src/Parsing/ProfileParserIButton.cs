@@ -45,11 +45,11 @@ namespace FM12XXConfigurator.Protocol.Parsing
         {
             get
             {
-                // Builds "0" followed by 63 more ",0" entries, which gives 64 entries.
-                var values = "0";
-                for (var i = 1; i < 64; i++)
+                // Builds 50 entries of 16 zeros, the shape the regex requires.
+                var values = "0000000000000000";
+                for (var i = 1; i < 50; i++)
                 {
-                    values += string.Format(",0");
+                    values += string.Format(",0000000000000000");
                 }
                 return string.Format(
                     "P:SIbuttons:{0}{1}",

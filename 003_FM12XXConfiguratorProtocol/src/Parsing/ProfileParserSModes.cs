@@ -1,4 +1,5 @@
 using FM12XXConfigurator.Common;
+using System;
 using System.Text.RegularExpressions;
 
 namespace FM12XXConfigurator.Protocol.Parsing

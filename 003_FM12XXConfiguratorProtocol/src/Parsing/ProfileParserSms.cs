@@ -50,7 +50,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             get
             {
                 return string.Format(
-                    "P:SSms:0,0,,,{0}",
+                    "P:SSms:0,0,,{0}",
                     Constants.ResponsePacketEndToken);
             }
         }

@@ -1,0 +1,9 @@
+namespace FM12XXConfigurator.Protocol
+{
+    /// <summary>
+    /// Marker for every packet that goes to or comes from the device.
+    /// </summary>
+    internal interface IPacket
+    {
+    }
+}
