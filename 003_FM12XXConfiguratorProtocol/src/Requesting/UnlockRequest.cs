@@ -1,7 +1,9 @@
 namespace FM12XXConfigurator.Protocol.Requesting
 {
    /// <summary>
-   /// Unlocks configuration with the given key.
+   /// Unlocks configuration with the given key. The device answers with the connect reply
+   /// (ConnectResponse) as it stands after the attempt: login flag 5 once unlocked, and the
+   /// attempts left as its counter, one less after a wrong key, 0 = locked.
    /// </summary>
    internal class UnlockRequest:IRequestPacket
     {
