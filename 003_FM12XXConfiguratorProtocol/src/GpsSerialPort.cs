@@ -283,7 +283,7 @@ namespace FM12XXConfigurator.Protocol
         /// </summary>
         private string Exchange(IRequestPacket request, Func<string, bool> complete, int timeout)
         {
-            _port.ReadExisting();
+            _port.DiscardInBuffer();
             _port.Write(request.Request);
             var received = new StringBuilder();
             var buffer = new byte[4096];
