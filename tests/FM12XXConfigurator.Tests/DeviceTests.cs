@@ -26,7 +26,7 @@ namespace FM12XXConfigurator.Tests
         {
             Directory.CreateDirectory(_dir);
             _socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/device pty,raw,echo=0,link={0}/port", _dir));
-            while (!File.Exists(PortName) || !File.Exists(_dir + "/device"))
+            while ((!File.Exists(PortName) || !File.Exists(_dir + "/device")) && !_socat.HasExited)
                 Thread.Sleep(50);
             var start = new ProcessStartInfo("mono", string.Format("FM12XXDevice.exe {0}/device {1}", _dir, arguments))
             {
