@@ -5,6 +5,9 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
 
+// The week-time dialog of 002 builds WeekTime through its internal constructors.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FM12XXConfigurator.Configuration")]
+
 namespace FM12XXConfigurator.Common
 {
     public class WeekTime : IDisposable

@@ -146,7 +146,7 @@ namespace FM12XXConfigurator.Configuration
                 autoGeofencingRadiusNumericUpDown.DataBindings.Add("Text", _autoGeofencingBindingSource, "Radius", false, DataSourceUpdateMode.OnPropertyChanged)
                 );
 
-            autoGeofencingSmsEventUserControl.SetDataBindings(Profile, Jalterex.Logic.ParameterType.AutoGeofencingSMS);
+            autoGeofencingSmsEventUserControl.SetDataBindings(Profile, 35);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace FM12XXConfigurator.Configuration
             autoGeofencingEventComboBox.DataBindings.Clear();
             autoGeofencingRadiusNumericUpDown.DataBindings.Clear();
 
-            autoGeofencingSmsEventUserControl.ClearDataBindings();
+            autoGeofencingSmsEventUserControl._ClearDataBindings();
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace FM12XXConfigurator.Configuration
             // its first option or unchecked.
             if (CalcBytesAvailable(profile) < 0)
             {
-                MessageBox.Show(Configuration.Properties.Resources.NotEnoughSpace);
+                MessageBox.Show(Properties.Resources.NotEnoughSpace);
                 Type controlType = control.GetType();
                 // Exact type match, so a subclass of ComboBox or CheckBox is not reset.
                 if (controlType == typeof(ComboBox))

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using FM12XXConfigurator.Configuration.ControlsEx;
 using FM12XXConfigurator.Configuration.DataAcquisitionControls;
 using FM12XXConfigurator.Configuration.Properties;
-using TCore;
 
 namespace FM12XXConfigurator.Configuration
 {
@@ -465,7 +464,7 @@ namespace FM12XXConfigurator.Configuration
             // The SMS controls address their event slots by absolute number: fixed zones start at
             // 30 and the automatic geofence uses 35, which sits right after the five zone slots 30
             // to 34.
-            geofencingSmsEventUserControl.SetDataBindings(f, 30);
+            geofencingSmsEventUserControl.SetDataBindings(f, 30 + geofencingZoneComboBox.SelectedIndex);
             autoGeofencingSmsEventUserControl.SetDataBindings(f, 35);
         }
 

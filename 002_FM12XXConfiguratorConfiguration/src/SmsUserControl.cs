@@ -6,10 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using FM12XXConfigurator.Configuration.ConfigurationData;
 using FM12XXConfigurator.Configuration.ControlsEx;
 using FM12XXConfigurator.Configuration.Properties;
-using PriraDor.Data;
 
 namespace FM12XXConfigurator.Configuration
 {
