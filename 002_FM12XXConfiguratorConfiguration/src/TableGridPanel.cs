@@ -61,7 +61,8 @@ namespace FM12XXConfigurator.Configuration
             base.SetDataBindings();
             // A view of its own, since a filter set on the table's default view would filter every
             // page bound to the table.
-            _bindingSource = new BindingSource(new DataView(f.Tables[_table], _filter, null, DataViewRowState.CurrentRows), string.Empty);
+            _bindingSource = new BindingSource(new DataView(f.Tables[_table]), string.Empty);
+            _bindingSource.Filter = _filter;
             grid.DataSource = _bindingSource;
         }
 

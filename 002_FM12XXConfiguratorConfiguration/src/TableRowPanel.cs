@@ -36,7 +36,7 @@ namespace FM12XXConfigurator.Configuration
                         }
                     }
 
-                    var box = new GroupBox { Name = table, Text = table, AutoSize = true };
+                    var box = new GroupBox { Name = table + "GroupBox", Text = table, AutoSize = true };
                     box.Controls.Add(layout);
                     _panel.Controls.Add(box);
                 }
@@ -56,7 +56,7 @@ namespace FM12XXConfigurator.Configuration
         /// </summary>
         protected Control TableBox(string table)
         {
-            return _panel.Controls[table];
+            return _panel.Controls[table + "GroupBox"];
         }
 
         public override void EndEdit()

@@ -27,9 +27,9 @@ namespace FM12XXConfigurator.Configuration.ControlsEx
 
         private BindingSource _bindingSource;
         private int _position;
-        private ComboBox enableComboBox = new ComboBox();
-        private ComboBox numberIndexComboBox = new ComboBox();
-        private TextBox textTextBox = new TextBox();
+        private ComboBox enableComboBox = new ComboBox { Name = "enableComboBox" };
+        private ComboBox numberIndexComboBox = new ComboBox { Name = "numberIndexComboBox" };
+        private TextBox textTextBox = new TextBox { Name = "textTextBox" };
 
         public SmsEventUserControl()
         {

@@ -10,7 +10,7 @@ namespace FM12XXConfigurator.Configuration.Simple
     /// </summary>
     public class SimpleCfgControl : TableGridPanel
     {
-        private readonly ComboBox tableComboBox = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox tableComboBox = new ComboBox { Name = "tableComboBox", Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
 
         public SimpleCfgControl()
             : base("Profile tables", "Profile", null)
