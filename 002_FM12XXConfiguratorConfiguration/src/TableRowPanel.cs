@@ -24,7 +24,7 @@ namespace FM12XXConfigurator.Configuration
             {
                 foreach (string table in tables)
                 {
-                    var layout = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill };
+                    var layout = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Location = new System.Drawing.Point(6, 19) };
                     foreach (DataColumn column in schema.Tables[table].Columns)
                     {
                         if (column.ColumnName != "ProfileId")
@@ -36,7 +36,7 @@ namespace FM12XXConfigurator.Configuration
                         }
                     }
 
-                    var box = new GroupBox { Name = table + "GroupBox", Text = table, AutoSize = true };
+                    var box = new GroupBox { Name = table + "GroupBox", Text = table, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
                     box.Controls.Add(layout);
                     _panel.Controls.Add(box);
                 }
