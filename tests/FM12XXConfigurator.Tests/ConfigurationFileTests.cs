@@ -4,6 +4,8 @@ using Xunit;
 
 namespace FM12XXConfigurator.Tests
 {
+    using Configuration = Jalterex.Configurator.Mapping.Configuration;
+
     public class ConfigurationFileTests
     {
         [Fact]

@@ -7,6 +7,8 @@ using Xunit;
 
 namespace FM12XXConfigurator.Tests
 {
+    using Configuration = Jalterex.Configurator.Mapping.Configuration;
+
     public class ProfileTests
     {
         private static Profile ReadDefault()
