@@ -118,7 +118,9 @@ namespace FM12XXConfigurator
             // splitContainer
             // 
             this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer.Name = "splitContainer";
+            this.splitContainer.Size = new System.Drawing.Size(1000, 620);
             this.splitContainer.Panel1.Controls.Add(this.pageTreeView);
             this.splitContainer.SplitterDistance = 200;
             // 
