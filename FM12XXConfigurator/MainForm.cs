@@ -175,8 +175,8 @@ namespace FM12XXConfigurator
                     ModuleType = profileInfoPanelUserControl.HardwareVersion,
                     FirmwareVersion = profileInfoPanelUserControl.Version,
                     ConfiguratorName = Application.ProductName,
-                    ConfiguratorVersion = Application.ProductVersion,
-                    DbVersion = _profile.CurrentProfileId.ToString()
+                    ConfiguratorVersion = GetType().Assembly.GetName().Version.ToString(),
+                    DbVersion = _profile._Profile.Rows[0]["Version"] as string
                 };
                 using (var writer = new ConfigurationWriter(File.Create(path)))
                 {

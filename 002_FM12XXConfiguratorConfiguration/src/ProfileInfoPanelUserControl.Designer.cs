@@ -79,6 +79,7 @@ namespace FM12XXConfigurator.Configuration
             this.IMEIToolStripTextBox.Name = "IMEIToolStripTextBox";
             this.IMEIToolStripTextBox.ReadOnly = true;
             this.IMEIToolStripTextBox.Size = new System.Drawing.Size(100, 25);
+            this.IMEIToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // toolStripSeparator7
             // 
@@ -96,6 +97,7 @@ namespace FM12XXConfigurator.Configuration
             this.versionToolStripTextBox.Name = "versionToolStripTextBox";
             this.versionToolStripTextBox.ReadOnly = true;
             this.versionToolStripTextBox.Size = new System.Drawing.Size(100, 25);
+            this.versionToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // toolStripSeparator8
             // 
@@ -113,6 +115,7 @@ namespace FM12XXConfigurator.Configuration
             this.sourceToolStripTextBox.Name = "sourceToolStripTextBox";
             this.sourceToolStripTextBox.ReadOnly = true;
             this.sourceToolStripTextBox.Size = new System.Drawing.Size(100, 25);
+            this.sourceToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // toolStripSeparator1
             // 
@@ -130,6 +133,7 @@ namespace FM12XXConfigurator.Configuration
             this.hardwareToolStripTextBox.Name = "hardwareToolStripTextBox";
             this.hardwareToolStripTextBox.ReadOnly = true;
             this.hardwareToolStripTextBox.Size = new System.Drawing.Size(300, 25);
+            this.hardwareToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(300, 0);
             // 
             // ProfileInfoPanelUserControl
             // 

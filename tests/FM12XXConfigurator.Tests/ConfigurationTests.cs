@@ -14,9 +14,10 @@ namespace FM12XXConfigurator.Tests
     /// The settings pages as the program joins them: every page of Settings in one window, on one
     /// UI thread, given a profile read from default.xml through ConfigControlManager.
     /// </summary>
+    [Collection("Pages")]
     public class ConfigurationTests
     {
-        private static readonly Form Window = StartWindow();
+        internal static readonly Form Window = StartWindow();
         private static SimpleCfgControl simple;
 
         private static Form StartWindow()
@@ -48,7 +49,7 @@ namespace FM12XXConfigurator.Tests
             return window;
         }
 
-        private static void OnUi(Action action)
+        internal static void OnUi(Action action)
         {
             Window.Invoke(action);
         }
