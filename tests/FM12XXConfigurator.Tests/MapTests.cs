@@ -10,6 +10,7 @@ using Xunit;
 
 namespace FM12XXConfigurator.Tests
 {
+    [Collection("Pages")]
     public class MapTests
     {
         [Fact]
@@ -59,19 +60,23 @@ namespace FM12XXConfigurator.Tests
         [Fact]
         public void MapControlWithoutBrowserShowsNotSupportedAndStaysUp()
         {
-            using (var form = new Form())
+            // On the UI thread of the other window tests: Mono's drawing is not safe across threads.
+            ConfigurationTests.OnUi(() =>
             {
-                var control = new MapControl(rectangleEnabled: true, circleEnabled: true);
-                form.Controls.Add(control);
-                form.Show();
-                Application.DoEvents();
+                using (var form = new Form())
+                {
+                    var control = new MapControl(rectangleEnabled: true, circleEnabled: true);
+                    form.Controls.Add(control);
+                    form.Show();
+                    Application.DoEvents();
 
-                Assert.True(control.Controls["labelBrowserNotSupported"].Visible);
-                Assert.False(control.Controls["labelLoading"].Visible);
-                control.DrawShapes(new List<Shape> { new Circle() }, true);
-                control.DrawShape(new Polygon());
-                control.RemoveShapes();
-            }
+                    Assert.True(control.Controls["labelBrowserNotSupported"].Visible);
+                    Assert.False(control.Controls["labelLoading"].Visible);
+                    control.DrawShapes(new List<Shape> { new Circle() }, true);
+                    control.DrawShape(new Polygon());
+                    control.RemoveShapes();
+                }
+            });
         }
     }
 }
