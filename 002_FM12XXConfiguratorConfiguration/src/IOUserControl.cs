@@ -206,15 +206,10 @@ namespace FM12XXConfigurator.Configuration
             _bindingSource = new BindingSource(f.IO, string.Empty);
             ioPropertyComboBox.SelectedIndex = 0;
 
-            // Format turns every stored value of 1 or more into Enabled before display. Zero shows
-            // as Disable. OnPropertyChanged writes a new selection to the row at once, not on
-            // validation.
+            // The stored value is shown as it is. OnPropertyChanged writes a new selection to the
+            // row at once, not on validation.
             Binding bindingEnable = enableComboBox.DataBindings.Add("SelectedValue", _bindingSource, "Enable");
             bindingEnable.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            bindingEnable.Format += (sender, e) => {
-                var val = Convert.ToByte(e.Value);
-                e.Value = val >= 1 ? IOStatus.Enabled : IOStatus.Disable;
-            };
             priorityComboBox.DataBindings.Add("SelectedValue", _bindingSource, "Priority");
             priorityComboBox.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             SetBindingHandlers(highLevelNumericUpDown.DataBindings.Add("Text", _bindingSource, "HighLevel", false, DataSourceUpdateMode.OnPropertyChanged));

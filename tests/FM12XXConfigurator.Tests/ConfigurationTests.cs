@@ -203,6 +203,26 @@ namespace FM12XXConfigurator.Tests
         }
 
         [Fact]
+        public void IOPageShownAfterItsProfileIsSet_ShowsTheStoredStatus()
+        {
+            OnUi(() =>
+            {
+                var profile = new Profile();
+                profile.ReadXml(Constants.DefaultProfilePath);
+                using (var form = new Form())
+                {
+                    var page = new IOUserControl { Profile = profile };
+                    form.Controls.Add(page);
+                    form.Show();
+                    Application.DoEvents();
+
+                    Assert.False(profile.IO[0].IsNull("Enable"));
+                    Assert.Equal("Disable", Find<ComboBox>(page, "enableComboBox").Text);
+                }
+            });
+        }
+
+        [Fact]
         public void WeekTimeForm_KeepsEveryValueOfTheWeekTime()
         {
             const string weekTime = "85,1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,255,255";
