@@ -130,17 +130,24 @@ namespace FM12XXConfigurator
         /// </summary>
         public void OpenProfile(string path)
         {
-            var profile = ReadProfileFile(Path.GetExtension(path).ToLowerInvariant() == ".cfg" ? Constants.DefaultProfilePath : path);
-            if (profile != null && Path.GetExtension(path).ToLowerInvariant() == ".cfg")
+            bool configurationFile = IsConfigurationFile(path);
+            var profile = ReadProfileFile(configurationFile ? Constants.DefaultProfilePath : path);
+            if (profile == null)
+            {
+                return;
+            }
+            if (configurationFile)
             {
                 Jalterex.Configurator.Mapping.Configuration configuration = ConfigurationReader.Read(path);
                 new ConfigurationParser(FmParameterMapping.Instance).FillProfile(profile, configuration.ConfigurationParameters);
             }
-            if (profile != null)
-            {
-                SetProfile(profile, ProfileSourceType.File);
-                ShowStatus("Profile opened: " + path);
-            }
+            SetProfile(profile, ProfileSourceType.File);
+            ShowStatus("Profile opened: " + path);
+        }
+
+        private static bool IsConfigurationFile(string path)
+        {
+            return Path.GetExtension(path).ToLowerInvariant() == ".cfg";
         }
 
         private Profile ReadProfileFile(string path)
@@ -166,7 +173,7 @@ namespace FM12XXConfigurator
                 return;
             }
             CommitData();
-            if (Path.GetExtension(path).ToLowerInvariant() == ".cfg")
+            if (IsConfigurationFile(path))
             {
                 var parameters = new ConfigurationParameterCreator(FmParameterMapping.Instance).CreateConfigParameters(_profile);
                 var configuration = new Jalterex.Configurator.Mapping.Configuration(parameters)

@@ -67,7 +67,7 @@ namespace FM12XXConfigurator.Tests
             return friendlyName == "Simple" ? simple : ConfigControlManager.SupportedControls.Single(c => c.FriendlyName == friendlyName).Control;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
+        internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).First();
         }

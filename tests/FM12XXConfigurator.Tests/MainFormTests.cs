@@ -37,26 +37,21 @@ namespace FM12XXConfigurator.Tests
             });
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).First();
-        }
-
         private static TextBox Apn(MainForm form)
         {
-            var tree = Find<TreeView>(form, "pageTreeView");
+            var tree = ConfigurationTests.Find<TreeView>(form, "pageTreeView");
             tree.SelectedNode = tree.Nodes[2].Nodes[0];   // GSM > GPRS
-            return Find<TextBox>(form, "Apn");
+            return ConfigurationTests.Find<TextBox>(form, "Apn");
         }
 
         private static void WaitFor(MainForm form, string status)
         {
             DateTime deadline = DateTime.Now.AddSeconds(40);
-            while (Find<StatusStrip>(form, "statusStrip").Items[0].Text != status && DateTime.Now < deadline)
+            while (ConfigurationTests.Find<StatusStrip>(form, "statusStrip").Items[0].Text != status && DateTime.Now < deadline)
             {
                 Application.DoEvents();
             }
-            Assert.Equal(status, Find<StatusStrip>(form, "statusStrip").Items[0].Text);
+            Assert.Equal(status, ConfigurationTests.Find<StatusStrip>(form, "statusStrip").Items[0].Text);
         }
 
         [Fact]
@@ -64,14 +59,14 @@ namespace FM12XXConfigurator.Tests
         {
             WithMainForm(form =>
             {
-                var tree = Find<TreeView>(form, "pageTreeView");
+                var tree = ConfigurationTests.Find<TreeView>(form, "pageTreeView");
                 Func<TreeNodeCollection, TreeNode[]> all = null;
                 all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes))).ToArray();
 
                 Assert.Equal(Settings.ConfigControls.Select(c => c.FriendlyName + "<" + (c.Parent == null ? "" : c.Parent.FriendlyName)),
                     all(tree.Nodes).Select(n => n.Text + "<" + (n.Parent == null ? "" : n.Parent.Text)));
                 form.SwitchNavigationControlToIButton();
-                Assert.Same(ConfigControlManager.Instance.GetControl(typeof(IButtonListUserControl)), Find<SplitContainer>(form, "splitContainer").Panel2.Controls[0]);
+                Assert.Same(ConfigControlManager.Instance.GetControl(typeof(IButtonListUserControl)), ConfigurationTests.Find<SplitContainer>(form, "splitContainer").Panel2.Controls[0]);
             });
         }
 
