@@ -55,6 +55,7 @@ namespace FM12XXDevice
             string argument = request.Length > 1 ? request.Substring(request.IndexOf(':', 1) + 1) : "";
             if (request == ":CFG_Connect:")
             {
+                _unlocked = false;
                 Send(ConnectReply());
             }
             else if (request.StartsWith(":CFG_Unlock:"))

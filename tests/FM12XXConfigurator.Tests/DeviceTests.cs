@@ -140,8 +140,15 @@ namespace FM12XXConfigurator.Tests
                 Connect(tracker);
                 _device.ChangeKeyword("", "secret", "secret");
                 Assert.True(Next<ConfSecurityEventArgs>().Success);
-                Assert.Equal(SecurityState.Secured, Connect(tracker).SecuritySatus);
+                var found = Connect(tracker);
+                Assert.Equal(new object[] { SecurityState.Secured, true }, new object[] { found.SecuritySatus, found.LoginRequired });
 
+                // A new connection starts locked: a wrong keyword is refused, the new one unlocks.
+                _device.Unlock("wrong");
+                var login = Next<LoginEventArgs>();
+                Assert.Equal(new object[] { false, (byte)2 }, new object[] { login.Success, login.AttemptsLeft });
+                _device.Unlock("secret");
+                Assert.True(Next<LoginEventArgs>().Success);
                 _device.SecurityOff();
                 Assert.True(Next<ConfSecurityEventArgs>().Success);
                 Assert.Equal(SecurityState.Unsecured, Connect(tracker).SecuritySatus);
