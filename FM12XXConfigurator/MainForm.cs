@@ -167,9 +167,8 @@ namespace FM12XXConfigurator
         /// </summary>
         public void SaveProfile(string path)
         {
-            if (_profile == null)
+            if (!CheckProfile())
             {
-                ShowError("No profile is loaded.");
                 return;
             }
             CommitData();
