@@ -7,6 +7,7 @@ namespace FM12XXConfigurator.Protocol
     using System.Globalization;
     using System.IO.Ports;
     using System.Text;
+    using System.Text.RegularExpressions;
     using System.Threading;
     using FM12XXConfigurator.Common;
     using FM12XXConfigurator.Protocol.FMEventArgs;
@@ -142,10 +143,11 @@ namespace FM12XXConfigurator.Protocol
                 bool sent = true;
                 foreach (ISetProfileRequest packet in packets)
                 {
-                    string reply = Exchange((IRequestPacket)packet, s => packet.ResponseRegex.IsMatch(s), GpsSerialPortConstants.GlobalPacketResponseReadTimeout);
+                    Regex response = packet.ResponseRegex;
+                    string reply = Exchange((IRequestPacket)packet, response.IsMatch, GpsSerialPortConstants.GlobalPacketResponseReadTimeout);
                     if (reply == null)
                         Raise(Timeout, new TimeoutEventArgs(TimeoutReason.PacketResponse));
-                    sent = reply != null && Echoed(packet, packet.ResponseRegex.Match(reply).Groups["values"].Value);
+                    sent = reply != null && Echoed(packet, response.Match(reply).Groups["values"].Value);
                     if (!sent)
                         break;
                     Pause(GpsSerialPortConstants.AfterPacketSentTimeout);
