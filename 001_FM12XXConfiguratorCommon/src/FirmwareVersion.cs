@@ -16,7 +16,6 @@ namespace FM12XXConfigurator.Common
         /// </summary>
         private static readonly Regex versionRegex =
             new Regex(@"(?<specnumber>\d\d)\.(?<major>\d\d)\.(?<minor>\d\d)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
-        private static Match versionMatch;
 
         public FirmwareVersion(String minor, String build, String revision)
         {
@@ -61,7 +60,7 @@ namespace FM12XXConfigurator.Common
         public static Boolean TryParse(String input, out FirmwareVersion fwversion)
         {
             // A null input throws ArgumentNullException from Regex.Match.
-            versionMatch = versionRegex.Match(input);
+            Match versionMatch = versionRegex.Match(input);
             if (versionMatch.Success)
             {
                 String specNumber = versionMatch.Groups["specnumber"].Value;

@@ -71,8 +71,8 @@ namespace FM12XXConfigurator.Common
 
         public void Add(IOElement element)
         {
-            // element.Id is passed as the insertion position here, not as the key.
-            BaseAdd(element.Id, element);
+            // Appended at the end; the element is keyed by its Id.
+            BaseAdd(element);
         }
     }
 

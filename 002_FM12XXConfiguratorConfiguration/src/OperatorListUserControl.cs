@@ -103,6 +103,7 @@ namespace FM12XXConfigurator.Configuration
         protected override void ClearDataBindings()
         {
             base.ClearDataBindings();
+            f.OperatorsList.ColumnChanging -= OperatorsList_ColumnChanging;
             HomeOperatorCodeTextBox.DataBindings.Clear();
             timeStepNumericUpDown.DataBindings.Clear();
             operatorsNumberedDataGridView.DataSource = null;
@@ -177,8 +178,17 @@ namespace FM12XXConfigurator.Configuration
                     {
                         toClipboard[i] = selectedCells[i].Value.ToString();
                     }
-                    // Cells are joined in SelectedCells order, not row order.
-                    Clipboard.SetText(string.Join("\r\n", toClipboard));
+                    // Cells are joined in SelectedCells order, not row order. The clipboard takes
+                    // no empty text, so a blank cell empties it.
+                    string copied = string.Join("\r\n", toClipboard);
+                    if (copied.Length > 0)
+                    {
+                        Clipboard.SetText(copied);
+                    }
+                    else
+                    {
+                        Clipboard.Clear();
+                    }
                     return;
                 }
             }
@@ -259,8 +269,8 @@ namespace FM12XXConfigurator.Configuration
         }
 
         /// <summary>
-        /// Removes every non-digit. The caret moves back one place for each one removed, so "12a3"
-        /// with the caret at 3 becomes "123" with the caret at 2.
+        /// Removes every non-digit. The caret moves back one place for each one removed before it,
+        /// so "12a3" with the caret at 3 becomes "123" with the caret at 2.
         /// </summary>
         private void HomeOperatorCodeTextBox_TextChanged(object sender, EventArgs e)
         {
@@ -268,16 +278,18 @@ namespace FM12XXConfigurator.Configuration
             int selStart = txtBox.SelectionStart;
             string text = txtBox.Text;
             StringBuilder numbers = new StringBuilder();
+            int position = 0;
             foreach (char c in text)
             {
                 if (Char.IsDigit(c))
                 {
                     numbers.Append(c);
                 }
-                else
+                else if (position < txtBox.SelectionStart)
                 {
                     selStart--;
                 }
+                position++;
             }
             // Setting Text raises this handler again, but the second pass finds only digits and
             // changes nothing.

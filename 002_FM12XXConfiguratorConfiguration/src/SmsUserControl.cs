@@ -124,6 +124,8 @@ namespace FM12XXConfigurator.Configuration
         {
             base.ClearDataBindings();
 
+            f.Securnum.ColumnChanging -= Securnum_ColumnChanging;
+            f.Eventnum.ColumnChanging -= Eventnum_ColumnChanging;
             // Each of these controls has a single binding, so clearing DataBindings removes
             // exactly what SetDataBindings added.
             smsLoginTextBox.DataBindings.Clear();
@@ -151,14 +153,16 @@ namespace FM12XXConfigurator.Configuration
 
             StringBuilder newText = new StringBuilder();
 
+            int position = 0;
             foreach (var character in text)
             {
-                // Keeps only ASCII characters other than ','. Each dropped character moves the
-                // caret back one. For example, "ab,c" with the caret at 4 becomes "abc" with the
-                // caret at 3.
+                // Keeps only ASCII characters other than ','. Each dropped character before the
+                // caret moves it back one. For example, "ab,c" with the caret at 4 becomes "abc"
+                // with the caret at 3.
                 if (character < 128 && character != ',')
                     newText.Append(character);
-                else --caretPosition;
+                else if (position < textBox.SelectionStart) --caretPosition;
+                position++;
             }
 
             // Setting Text raises TextChanged again. On that pass nothing is removed, so the
@@ -229,8 +233,12 @@ namespace FM12XXConfigurator.Configuration
                         selectedText[i] = selectedCells[i].Value.ToString();
 
                     // Joined with "\r\n", the same separator that paste splits on, so a copied
-                    // block can be pasted back row for row.
-                    Clipboard.SetText(string.Join("\r\n", selectedText));
+                    // block can be pasted back row for row. The clipboard takes no empty text, so
+                    // a blank cell empties it.
+                    string copied = string.Join("\r\n", selectedText);
+                    if (copied.Length > 0)
+                        Clipboard.SetText(copied);
+                    else Clipboard.Clear();
                 }
             }
             else if (e.KeyCode == Keys.Delete)
@@ -361,7 +369,10 @@ namespace FM12XXConfigurator.Configuration
                     for (int i = 0; i < count; ++i)
                         selectedText[i] = selectedCells[i].Value.ToString();
 
-                    Clipboard.SetText(string.Join("\r\n", selectedText));
+                    string copied = string.Join("\r\n", selectedText);
+                    if (copied.Length > 0)
+                        Clipboard.SetText(copied);
+                    else Clipboard.Clear();
                 }
             }
             else if (e.KeyCode == Keys.Delete)

@@ -912,7 +912,7 @@ namespace FM12XXConfigurator.Protocol
                         int currentProfileId = profile.CurrentProfileId;
                         continue;
                     }
-                    else if (param.Key >= GpsTcpParameterId.EventData0 && parameterId <= GpsTcpParameterId.EventData39)
+                    else if (param.Key >= GpsTcpParameterId.EventData0 && param.Key <= GpsTcpParameterId.EventData39_Text)
                     {
                         parameterId = param.Key;
                         int currentProfileId = profile.CurrentProfileId;
@@ -1124,6 +1124,9 @@ namespace FM12XXConfigurator.Protocol
             // two. Trailing bytes that do not fill a whole code are dropped: a 10-byte buffer
             // yields 2 codes and ignores the last 2 bytes.
             int codesCount = codesBuffer.Length >> 2;                   // Divide by 4
+            // A buffer without a whole code holds no home operator and no operators.
+            if (codesCount == 0)
+                return;
             uint[] codesTable = new uint[codesCount];
 
             for (int i = 0; i < codesCount; i++)

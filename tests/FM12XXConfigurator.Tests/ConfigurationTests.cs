@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FM12XXConfigurator.Common;
@@ -95,7 +96,9 @@ namespace FM12XXConfigurator.Tests
         [InlineData("GSM", "AnswerAuto", -1, "1", "Gsm", 0, "AnswerAuto", "1")]
         [InlineData("GPRS", "Apn", -1, "internet", "GPRS", 0, "Apn", "internet")]
         [InlineData("SMS", "smsLoginTextBox", -1, "abc", "Sms", 0, "SmsLogin", "abc")]
+        [InlineData("SMS", "smsLoginTextBox", -1, "ab,c", "Sms", 0, "SmsLogin", "abc")]
         [InlineData("Operator list", "HomeOperatorCodeTextBox", -1, "24601", "HomeOperator", 0, "HomeOperator", "24601")]
+        [InlineData("Operator list", "HomeOperatorCodeTextBox", -1, "246a01", "HomeOperator", 0, "HomeOperator", "24601")]
         [InlineData("Home", "MinPeriod", 1, "60", "sModes", 1, "MinPeriod", "60")]
         [InlineData("Roaming", "MinDistance", 0, "500", "sModes", 2, "MinDistance", "500")]
         [InlineData("Unknown", "SendPeriod", 1, "90", "sModes", 5, "SendPeriod", "90")]
@@ -200,6 +203,40 @@ namespace FM12XXConfigurator.Tests
                 Assert.NotEqual(string.Empty, profile.OperatorsList.Rows[0].GetColumnError("Code"));
                 Assert.False(profile.OperatorsList.Rows[1].HasErrors);
             });
+        }
+
+        [Fact]
+        public void CopyOfBlankCell_EmptiesTheClipboard()
+        {
+            OnUi(() =>
+            {
+                var profile = new Profile();
+                profile.ReadXml(Constants.DefaultProfilePath);
+                // As a .cfg file with an empty operator slot leaves it.
+                profile.OperatorsList.FindByProfileIdOperatorId(1, 3).Code = string.Empty;
+                ConfigControlManager.Instance.SetProfile(profile);
+                MethodInfo onKeyDown = typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (DataGridView grid in new[] { Find<DataGridView>(Page("SMS"), "phoneNumbersNumberedDataGridView"),
+                    Find<DataGridView>(Page("SMS"), "eventNumbersNumberedDataGridView"), Find<DataGridView>(Page("Operator list"), "operatorsNumberedDataGridView") })
+                {
+                    Clipboard.SetText("old");
+                    grid.CurrentCell = grid.Rows[3].Cells[0];
+
+                    onKeyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+
+                    Assert.Equal(string.Empty, Clipboard.GetText());
+                }
+            });
+        }
+
+        [Fact]
+        public void IOCatalogueKeepsElementsInTheOrderAdded()
+        {
+            var catalogue = new IOElementCollection();
+            catalogue.Add(new IOElement(5, "Digital Output 2", DataTypeEnum.Byte));
+            catalogue.Add(new IOElement(0, "Digital Input 1", DataTypeEnum.Byte));
+
+            Assert.Equal(new[] { 5, 0 }, catalogue.Cast<IOElement>().Select(e => e.Id));
         }
 
         [Fact]

@@ -56,6 +56,19 @@ namespace FM12XXConfigurator.Tests
             Assert.Equal(54.123456, loaded.Frame.First(x => x.FrameId == 3).X1);
         }
 
+        [Fact]
+        public void CfgWithFewerEventNumbersEmptiesTheRest()
+        {
+            Profile profile = ReadDefault();
+            profile.Eventnum.FindByProfileIdEventnumId(1, 5).AuthPhoneNum = "37060000005";
+
+            new ConfigurationParser(FmParameterMapping.Instance).FillProfile(profile,
+                new[] { new ConfigurationParameter(150, "37060000000,37060000001", ConfigurationParameterType.Global) });
+
+            Assert.Equal("37060000001", profile.Eventnum.FindByProfileIdEventnumId(1, 1).AuthPhoneNum);
+            Assert.Equal("", profile.Eventnum.FindByProfileIdEventnumId(1, 5).AuthPhoneNum);
+        }
+
         [Theory]
         [InlineData(true, "", "", ProfileReaderResult.Success)]
         [InlineData(true, "<PowerMode>2</PowerMode>", "<PowerMode>2</PowerMode><Owner>x</Owner>", ProfileReaderResult.FileNotValid)]

@@ -106,6 +106,32 @@ namespace FM12XXConfigurator.Tests
         }
 
         [Fact]
+        public void TwoBadLinesWithTheSameTextAreBothReported()
+        {
+            var lines = Dump();
+            lines[10] = lines[11] = string.Empty;
+
+            Fill(lines, out var parsed, out var replaced);
+
+            Assert.False(parsed);
+            Assert.Equal(new[] { "P:SGprs:", "P:SSms:" }, replaced.Values.Select(v => v.Substring(0, v.IndexOf(':', 2) + 1)));
+        }
+
+        [Fact]
+        public void EmptyOperatorCodeAndTimeStepTakeColumnDefaults()
+        {
+            var lines = Dump();
+            lines[14] = "P:SOperator:24601,," + Repeat("24602", 48) + ",";
+
+            var profile = Fill(lines, out var parsed, out _);
+
+            Assert.True(parsed);
+            Assert.Equal("0", profile.OperatorsList.First().Code);
+            Assert.Equal("24602", profile.OperatorsList.Last().Code);
+            Assert.Equal(360000u, profile.OperatorTimeStep.Single().TimeStep);
+        }
+
+        [Fact]
         public void SetPacketsReadBackToSameValues()
         {
             var lines = Dump();

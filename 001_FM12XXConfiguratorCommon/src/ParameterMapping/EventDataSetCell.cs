@@ -69,16 +69,16 @@ namespace FM12XXConfigurator.Common.ParameterMapping
 
         protected override void SetValue(Profile profile, string value)
         {
-            // Item i goes to the row with EventnumId i, starting at 0. An empty value is one empty
-            // item written to row 0.
+            // Item i goes to the row with EventnumId i, starting at 0. Rows past the last item are
+            // emptied, and items past the last row are ignored.
             string[] eventNums = value.Split(',');
             Profile.EventnumDataTable eventnumTable = profile.Eventnum;
 
-            for (int i = 0; i < eventNums.Length; i++)
+            for (int i = 0; i < eventnumTable.Rows.Count; i++)
             {
                 Profile.EventnumRow eventnumRow = eventnumTable.FindByProfileIdEventnumId(1, i);
 
-                eventnumRow.AuthPhoneNum = eventNums[i];
+                eventnumRow.AuthPhoneNum = i < eventNums.Length ? eventNums[i] : string.Empty;
             }
         }
     }

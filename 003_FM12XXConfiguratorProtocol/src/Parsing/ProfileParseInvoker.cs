@@ -85,7 +85,9 @@ namespace FM12XXConfigurator.Protocol.Parsing
                         validatedResponses.Add("(" + (element - 22) + ")" + responses[element].Response, defaultcmd);
                     }
                     else
-                        validatedResponses.Add(responses[element].Response, parsers[id].DefaultValue);
+                        // Prefixed with the line's key in brackets, so failed lines with the same
+                        // text, e.g. two empty ones, do not collide.
+                        validatedResponses.Add("[" + element + "]" + responses[element].Response, parsers[id].DefaultValue);
                 }
                 // The result is false if any parser returned false, even after the fallback was
                 // tried.

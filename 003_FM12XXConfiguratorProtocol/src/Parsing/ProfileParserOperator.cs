@@ -38,13 +38,21 @@ namespace FM12XXConfigurator.Protocol.Parsing
                     var newOperatorRow = profile.OperatorsList.NewOperatorsListRow();
                     newOperatorRow.ProfileId = profile.CurrentProfileId;
                     // Round-tripping through uint normalises leading zeros, for example "0246"
-                    // becomes "246". An empty code throws here.
-                    newOperatorRow.Code = uint.Parse(operatorCodes[i]).ToString();
+                    // becomes "246". An empty code fails TryParse and leaves the column default.
+                    uint code;
+                    if (uint.TryParse(operatorCodes[i], out code))
+                    {
+                        newOperatorRow.Code = code.ToString();
+                    }
                     profile.OperatorsList.AddOperatorsListRow(newOperatorRow);
                 }
                 var newOperatorTimeStepRow = profile.OperatorTimeStep.NewOperatorTimeStepRow();
                 newOperatorTimeStepRow.ProfileId = profile.CurrentProfileId;
-                newOperatorTimeStepRow.TimeStep = uint.Parse(match.Groups["timeStep"].Value);
+                uint timeStep;
+                if (uint.TryParse(match.Groups["timeStep"].Value, out timeStep))
+                {
+                    newOperatorTimeStepRow.TimeStep = timeStep;
+                }
                 profile.OperatorTimeStep.AddOperatorTimeStepRow(newOperatorTimeStepRow);
                 return true;
             }
