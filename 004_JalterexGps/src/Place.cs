@@ -197,9 +197,9 @@ namespace Jalterex.Gps
                             IList<PlaceField> placeFields = FindAll((PlaceFieldType)type);
                             foreach (PlaceField placeField in placeFields)
                             {
-                                // Names starting with a digit are skipped, except for street, ZIP
-                                // and address fields.
-                                if (placeField.Type == PlaceFieldType.Street || placeField.Type == PlaceFieldType.ZIP || placeField.Type == PlaceFieldType.Address || !Char.IsNumber(placeField.Name[0]))
+                                // Empty names and names starting with a digit are skipped, except
+                                // for street, ZIP and address fields.
+                                if (placeField.Type == PlaceFieldType.Street || placeField.Type == PlaceFieldType.ZIP || placeField.Type == PlaceFieldType.Address || (!String.IsNullOrEmpty(placeField.Name) && !Char.IsNumber(placeField.Name[0])))
                                 {
                                     if (sb.Length > 0)
                                     {
@@ -327,7 +327,7 @@ namespace Jalterex.Gps
                         if (found == null || String.IsNullOrEmpty(found.Name))
                         {
                             formatPre = string.Empty;
-                            break;
+                            continue;
                         }
                     }
                 }

@@ -31,8 +31,9 @@ namespace Jalterex.Configurator.Mapping
 
         public static Configuration Read(String filename)
         {
-            // The file must exist and hold gzip-compressed text.
-            using (FileStream fs = File.Open(filename, FileMode.Open))
+            // The file must exist and hold gzip-compressed text. It is only read, so a read-only
+            // file, or one that others have open for reading, opens too.
+            using (FileStream fs = File.OpenRead(filename))
             using (GZipStream reader = new GZipStream(fs, CompressionMode.Decompress, false))
             {
                 return Read(reader);
@@ -82,7 +83,8 @@ namespace Jalterex.Configurator.Mapping
                 }
                 catch (IOException)
                 {
-                    break;
+                    // A file that fails partway is not taken for a whole one.
+                    throw;
                 }
             }
         }

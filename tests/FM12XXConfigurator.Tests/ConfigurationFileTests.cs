@@ -21,7 +21,10 @@ namespace FM12XXConfigurator.Tests
             using (var writer = new ConfigurationWriter(File.Create(path)))
                 writer.Write(new Configuration(parameters) { Imei = "123456789012345", FirmwareVersion = "01.02.12" });
 
-            Configuration read = ConfigurationReader.Read(path);
+            Configuration read;
+            // Another reader holding the file open does not keep it from being read.
+            using (File.OpenRead(path))
+                read = ConfigurationReader.Read(path);
             File.Delete(path);
 
             Assert.Equal(parameters, read.ConfigurationParameters);

@@ -62,6 +62,18 @@ namespace FM12XXConfigurator.Tests
         }
 
         [Fact]
+        public void PlaceTextSkipsEmptyNamesAndTriesLaterAlternatives()
+        {
+            var place = new Place();
+            place.Fields.Add(new PlaceField("", (PlaceFieldType)5, 1));
+            place.Fields.Add(new PlaceField("Vilnius", (PlaceFieldType)5, 2));
+
+            Assert.Equal("Vilnius", place.ToString("{5}"));
+            // Type 4 needs a street parent, which the place lacks, so type 5 is taken.
+            Assert.Equal("Vilnius", place.ToString("{4&1|5}"));
+        }
+
+        [Fact]
         public void AngleAndIntersectionPointOfPlaneLines()
         {
             var origin = new GpsLocation(0, 0);
