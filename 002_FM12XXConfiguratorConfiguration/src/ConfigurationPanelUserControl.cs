@@ -90,6 +90,22 @@ namespace FM12XXConfigurator.Configuration
             binding.Parse += Binding_Parse;
         }
 
+        /// <summary>
+        /// Puts copied cells' text on the clipboard. The clipboard takes no empty text, so blank
+        /// cells empty it.
+        /// </summary>
+        protected static void SetClipboardText(string text)
+        {
+            if (text.Length > 0)
+            {
+                Clipboard.SetText(text);
+            }
+            else
+            {
+                Clipboard.Clear();
+            }
+        }
+
         private static void Binding_Parse(object sender, ConvertEventArgs e)
         {
             var binding = (Binding)sender;

@@ -178,17 +178,8 @@ namespace FM12XXConfigurator.Configuration
                     {
                         toClipboard[i] = selectedCells[i].Value.ToString();
                     }
-                    // Cells are joined in SelectedCells order, not row order. The clipboard takes
-                    // no empty text, so a blank cell empties it.
-                    string copied = string.Join("\r\n", toClipboard);
-                    if (copied.Length > 0)
-                    {
-                        Clipboard.SetText(copied);
-                    }
-                    else
-                    {
-                        Clipboard.Clear();
-                    }
+                    // Cells are joined in SelectedCells order, not row order.
+                    SetClipboardText(string.Join("\r\n", toClipboard));
                     return;
                 }
             }

@@ -233,12 +233,8 @@ namespace FM12XXConfigurator.Configuration
                         selectedText[i] = selectedCells[i].Value.ToString();
 
                     // Joined with "\r\n", the same separator that paste splits on, so a copied
-                    // block can be pasted back row for row. The clipboard takes no empty text, so
-                    // a blank cell empties it.
-                    string copied = string.Join("\r\n", selectedText);
-                    if (copied.Length > 0)
-                        Clipboard.SetText(copied);
-                    else Clipboard.Clear();
+                    // block can be pasted back row for row.
+                    SetClipboardText(string.Join("\r\n", selectedText));
                 }
             }
             else if (e.KeyCode == Keys.Delete)
@@ -369,10 +365,7 @@ namespace FM12XXConfigurator.Configuration
                     for (int i = 0; i < count; ++i)
                         selectedText[i] = selectedCells[i].Value.ToString();
 
-                    string copied = string.Join("\r\n", selectedText);
-                    if (copied.Length > 0)
-                        Clipboard.SetText(copied);
-                    else Clipboard.Clear();
+                    SetClipboardText(string.Join("\r\n", selectedText));
                 }
             }
             else if (e.KeyCode == Keys.Delete)
