@@ -147,9 +147,9 @@ namespace Jalterex.Configurator.Mapping
 
         private void ChangeState(State state)
         {
-            Int32 nextState = state - _state;
+            Int32 step = state - _state;
 
-            if (nextState == 1)
+            if (step == 1)
             {
                 _state = state;
             }

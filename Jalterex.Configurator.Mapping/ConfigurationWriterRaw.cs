@@ -29,7 +29,7 @@ namespace Jalterex.Configurator.Mapping
         /// <summary>
         /// Record bytes are staged here. Output beyond 40000 bytes throws IndexOutOfRangeException.
         /// </summary>
-        private byte[] NewArray = new byte[40000];
+        private byte[] _recordBytes = new byte[40000];
 
         public void Write(Configuration configuration, out byte[] cfg)
         {
@@ -66,26 +66,26 @@ namespace Jalterex.Configurator.Mapping
             // starting 0x00 0x09. Index and count keep only their low 16 bits.
             cfg = new byte[Index + 2];
             /// Length
-            Byte length = (Byte)((Index & 0xFF00) >> 8);
-            cfg[0] = length;
+            Byte headerByte = (Byte)((Index & 0xFF00) >> 8);
+            cfg[0] = headerByte;
 
-            length = (Byte)(Index & 0x00FF);
-            cfg[1] = length;
+            headerByte = (Byte)(Index & 0x00FF);
+            cfg[1] = headerByte;
             /// Codec id
-            length = 0x08;
-            cfg[2] = length;
+            headerByte = 0x08;
+            cfg[2] = headerByte;
 
             /// Count (number of records)
-            length = (Byte)((count & 0xFF00) >> 8);
-            cfg[3] = length;
+            headerByte = (Byte)((count & 0xFF00) >> 8);
+            cfg[3] = headerByte;
 
-            length = (Byte)(count & 0x00FF);
-            cfg[4] = length;
+            headerByte = (Byte)(count & 0x00FF);
+            cfg[4] = headerByte;
 
             // Copies exactly the record bytes written, placed after the 5 header bytes.
             for (int i = 0; i < Index - 3; i++)
             {
-                cfg[5 + i] = NewArray[i];
+                cfg[5 + i] = _recordBytes[i];
             }
         }
 
@@ -119,23 +119,23 @@ namespace Jalterex.Configurator.Mapping
 
                 // Id
                 value = (Byte)((parameter.Id & 0xFF00) >> 8);
-                NewArray[n++] = value;
+                _recordBytes[n++] = value;
 
                 value = (Byte)(parameter.Id & 0x00FF);
-                NewArray[n++] = value;
+                _recordBytes[n++] = value;
                 // Value length 
                 value = (Byte)((length & 0xFF00) >> 8);
-                NewArray[n++] = value;
+                _recordBytes[n++] = value;
 
                 value = (Byte)(length & 0x00FF);
-                NewArray[n++] = value;
+                _recordBytes[n++] = value;
 
                 // Value
                 for (Int32 i = 0; i < length; i++)
                 {
                     // Each char keeps only its low 8 bits, so one char becomes one byte.
                     value = (Byte)parameter.Value[i];
-                    NewArray[n++] = value;
+                    _recordBytes[n++] = value;
                 }
             }
             return n;
@@ -143,9 +143,9 @@ namespace Jalterex.Configurator.Mapping
 
         private void ChangeState(State state)
         {
-            Int32 nextState = state - _state;
+            Int32 step = state - _state;
 
-            if (nextState == 1)
+            if (step == 1)
             {
                 _state = state;
             }
