@@ -33,14 +33,14 @@ namespace Jalterex.Configurator.Mapping {
         /// <param name="dataSet"></param>
         /// <returns></returns>
         public IList<ConfigurationParameter> CreateConfigParameters(DataSet dataSet) {
-            var cp = new List<ConfigurationParameter>();
+            var configParameters = new List<ConfigurationParameter>();
 
             // A parameter whose value cannot be read or whose profile cannot be converted is
             // logged and skipped, so the returned list may be shorter than the mapping.
             foreach (var parameter in _parameterMapping) {
                 try {
                     var value = parameter.GetValue(dataSet);
-                    cp.Add(
+                    configParameters.Add(
                         new ConfigurationParameter(
                         parameter.Id,
                         value,
@@ -52,9 +52,9 @@ namespace Jalterex.Configurator.Mapping {
                 }
             }
 
-            Log.DebugFormat("ConfigParameters collected: {0}", cp.Count);
+            Log.DebugFormat("ConfigParameters collected: {0}", configParameters.Count);
 
-            return cp;
+            return configParameters;
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Jalterex.Configurator.Mapping {
         /// log "101" and return true. An empty mapping returns false.
         /// </summary>
         public static bool HasDuplicates(IEnumerable<IParameterMap> parameterMapping) {
-            var duplicates = parameterMapping.GroupBy(x => x.Id, y => y, (e, z) => new { Count = z.Count(), Id = e }).Where(x => x.Count > 1).Select(x => x.Id.ToString()).ToArray();
+            var duplicates = parameterMapping.GroupBy(x => x.Id, y => y, (id, maps) => new { Count = maps.Count(), Id = id }).Where(x => x.Count > 1).Select(x => x.Id.ToString()).ToArray();
             if (duplicates.Any()) { Log.ErrorFormat("FOUND PARAMETER DUPLICATES, ID:[{0}]", string.Join(",", duplicates)); }
             return duplicates.Length > 0;
         }

@@ -31,12 +31,12 @@ namespace Jalterex.Configurator.Mapping {
                 }
                 throw new ArgumentException("Multiple configuration parameters have same ID");
             }
-            var d = configurationParameters.ToDictionary(k => k.Id, v => v.Value);
+            var values = configurationParameters.ToDictionary(k => k.Id, v => v.Value);
             // Mapped IDs missing from the input are warned and skipped, and input IDs with no
             // mapping are ignored.
             foreach (var pm in _parameterMapping) {
                 string value;
-                if (!d.TryGetValue(pm.Id, out value)) {
+                if (!values.TryGetValue(pm.Id, out value)) {
                     _log.WarnFormat("Missing TCP configuration parameter: {0}", pm); 
                     continue;
                 }

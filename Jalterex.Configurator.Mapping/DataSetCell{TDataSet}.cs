@@ -13,17 +13,16 @@ namespace Jalterex.Configurator.Mapping
         public static DataSetCell Create<TDataRow>(Expression<System.Func<TDataSet, TypedTableBase<TDataRow>>> tableSelector, Expression<System.Func<TDataRow, object>> columnSelector, params object[] keys)
         where TDataRow : DataRow
         {
-            string tableExpression = tableSelector.GetMemberInfo().Name;
+            string tableName = tableSelector.GetMemberInfo().Name;
             string dataSetTypeName = typeof(TDataSet).Name;
             // A selected member named "_" plus the data set type name is mapped to the bare type
             // name.
-            if (tableExpression == "_" + dataSetTypeName)
+            if (tableName == "_" + dataSetTypeName)
             {
-                tableExpression = dataSetTypeName;
+                tableName = dataSetTypeName;
             }
-            System.Reflection.MemberInfo columnExpression = columnSelector.GetMemberInfo();
 
-            return new DataSetCell(tableExpression, columnExpression.Name, keys);
+            return new DataSetCell(tableName, columnSelector.GetMemberInfo().Name, keys);
         }
     }
 }

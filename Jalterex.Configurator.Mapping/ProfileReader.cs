@@ -85,8 +85,7 @@ namespace Jalterex.Configurator.Mapping
         {
             get
             {
-                var xmlDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profile.xsd");
-                return xmlDir;
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profile.xsd");
             }
         }
 
