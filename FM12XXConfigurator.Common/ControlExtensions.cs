@@ -17,7 +17,7 @@ namespace FM12XXConfigurator.Common
                 // Do not invoke on disposed hidden controls
             }
             else if (control.InvokeRequired)
-                control.Invoke((Delegate)action);
+                control.Invoke(action);
             else
                 action.Invoke();
         }

@@ -59,8 +59,7 @@ namespace FM12XXConfigurator.Common
             // "100", padded to "0100", giving "0001". Negative values give their 16-digit
             // two's-complement form.
             Hex = Hex.ToUpper(CultureInfo.InvariantCulture);					// hex has to be uppercased
-            string strReversedHex = ReverseString(Hex); 
-            return strReversedHex;
+            return ReverseString(Hex);
         }
 
         /// <summary>
@@ -77,8 +76,7 @@ namespace FM12XXConfigurator.Common
 
             // reversing reversed hex string and converting to decimal
             string Hex = ReverseString(reversedHexString);
-            long dec = Convert.ToInt64(Hex, 16);
-            return dec;
+            return Convert.ToInt64(Hex, 16);
         }
 
         /// <summary>
@@ -95,10 +93,10 @@ namespace FM12XXConfigurator.Common
                 // this is fast method to reverse a string
                 StringBuilder sb = new StringBuilder(source.Length);
                 // Walks from the end two characters at a time, keeping the order within each pair.
-                for (int Character = source.Length; Character > 0; Character -= 2)
+                for (int index = source.Length; index > 0; index -= 2)
                 {									// Simply add reversed array of two chars
-                    sb.Append(source[Character - 2]);
-                    sb.Append(source[Character - 1]);
+                    sb.Append(source[index - 2]);
+                    sb.Append(source[index - 1]);
                 }
                 return sb.ToString();
             }
@@ -125,11 +123,11 @@ namespace FM12XXConfigurator.Common
             {
                 // this is fast method to reverse a string
                 StringBuilder sb = new StringBuilder(source.Length);
-                for (int Character = source.Length; Character > 0; Character -= groupEach)
+                for (int index = source.Length; index > 0; index -= groupEach)
                 {
                     for (int i = groupEach; i > 0; i--)
                     {									// Simply add reversed array of chars
-                        sb.Append(source[Character - i]);
+                        sb.Append(source[index - i]);
 
                     }
                 }

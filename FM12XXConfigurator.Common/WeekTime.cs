@@ -89,8 +89,7 @@ namespace FM12XXConfigurator.Common
                 // as they are.
                 byte[] result = new byte[1];
                 _weekDaysBits.CopyTo(result, 0);
-                var resultBitArray = new BitArray(result);
-                return resultBitArray;
+                return new BitArray(result);
             }
         }
 
@@ -117,17 +116,17 @@ namespace FM12XXConfigurator.Common
         {
             get
             {
-                BitArray _tempBitArray = new BitArray(144);
+                BitArray timeBits = new BitArray(144);
                 // More than 144 rows makes Set throw, and any missing rows leave their slots off.
                 for (int i = 0; i < _timeDataTable.Rows.Count; i++)
                 {
                     var value = (bool)_timeDataTable.Rows[i]["Bit"];
-                    _tempBitArray.Set(i, value);
+                    timeBits.Set(i, value);
                 }
 
                 // 144 bits fill exactly 18 bytes, in the same bit order the constructors read.
                 byte[] result = new byte[18];
-                _tempBitArray.CopyTo(result, 0);
+                timeBits.CopyTo(result, 0);
                 return Array.AsReadOnly(result);
             }
         }

@@ -17,9 +17,8 @@ namespace FM12XXConfigurator.Common.ParameterMapping
 
         protected override object GetValue(Profile profile)
         {
-            var buttonTable = profile.IButtonList;
             // The row is found by profile id 1 and this cell's index.
-            var buttonRow = buttonTable.FindByProfileIdIButtonListId(1, _index);
+            var buttonRow = profile.IButtonList.FindByProfileIdIButtonListId(1, _index);
             string rawValue = buttonRow.IButtonId;
             // Stored and shown values differ in byte order: stored "0A0B0C" reads as "0C0B0A". An
             // odd-length string gets a leading zero first; an empty one stays empty.
@@ -32,8 +31,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
             // value is stored empty.
             value = value.Length == 0 ? value : HexConverter.ReverseString(value, 2);
 
-            var buttonTable = profile.IButtonList;
-            var buttonRow = buttonTable.FindByProfileIdIButtonListId(1, _index);
+            var buttonRow = profile.IButtonList.FindByProfileIdIButtonListId(1, _index);
 
             buttonRow.IButtonId = value;
         }

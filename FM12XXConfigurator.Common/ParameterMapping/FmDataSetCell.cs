@@ -17,14 +17,12 @@ namespace FM12XXConfigurator.Common.ParameterMapping
 
         public object GetValue(DataSet dataSet)
         {
-            Profile profile = GetProfile(dataSet);
-            return GetValue(profile);
+            return GetValue(GetProfile(dataSet));
         }
 
         public void SetValue(DataSet dataSet, string value)
         {
-            Profile profile = GetProfile(dataSet);
-            SetValue(profile, value);
+            SetValue(GetProfile(dataSet), value);
         }
 
         /// <summary>

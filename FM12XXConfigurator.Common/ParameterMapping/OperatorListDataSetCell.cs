@@ -14,16 +14,14 @@ namespace FM12XXConfigurator.Common.ParameterMapping
     {
         protected override object GetValue(Profile profile)
         {
-            Profile.HomeOperatorDataTable table = profile.HomeOperator;
-            Profile.HomeOperatorRow row = table[0];
+            Profile.HomeOperatorRow row = profile.HomeOperator[0];
 
             var builder = new StringBuilder();
             builder.Append(row.HomeOperator);
 
-            Profile.OperatorsListDataTable opsTable = profile.OperatorsList;
             // Codes are ordered by OperatorId, so the value's order doesn't depend on row order in
             // the table.
-            foreach (var op in opsTable.AsEnumerable().OrderBy(x => x.OperatorId))
+            foreach (var op in profile.OperatorsList.AsEnumerable().OrderBy(x => x.OperatorId))
             {
                 builder.Append(",");
                 builder.Append(op.Code);
@@ -38,8 +36,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
             // fewer than 50 items throws IndexOutOfRangeException, and items past 49 are ignored.
             var ops = value.Split(',');
 
-            Profile.HomeOperatorDataTable table = profile.HomeOperator;
-            Profile.HomeOperatorRow row = table[0];
+            Profile.HomeOperatorRow row = profile.HomeOperator[0];
             row.HomeOperator = ops[0];
 
             Profile.OperatorsListDataTable opsTable = profile.OperatorsList;
