@@ -46,16 +46,16 @@ namespace FM12XXConfigurator.Common.ParameterMapping
 
             return builder.ToString();
         }
-        private static string FromTcpString(string smsWeekTime)
+        private static string FromTcpString(string tcpString)
         {
             var builder = new StringBuilder();
             // Expects an even number of hex digits, or Substring throws on the last odd digit.
-            for (int i = 0; i < smsWeekTime.Length; i += 2)
+            for (int i = 0; i < tcpString.Length; i += 2)
             {
-                string val = smsWeekTime.Substring(i, 2);
+                string val = tcpString.Substring(i, 2);
 
-                int s = int.Parse(val, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                builder.AppendFormat("{0},", s);
+                int number = int.Parse(val, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+                builder.AppendFormat("{0},", number);
             }
 
             // Drops the last comma, so "0110FF" becomes "1,16,255".
