@@ -82,7 +82,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
             // The five frames take 10-address slots from 30 up: frame i starts at 30 + i * 10, so
             // frame 4 starts at 70. Only offsets 0..6 are used, leaving 7..9 of each slot free.
             // Raising the count past 7 would run into the auto-geofencing addresses at 100.
-            for (var i = 0; i < 5; i++)
+            for (var i = 0; i < Constants.ProfileGeoFencesCount; i++)
             {
                 const int FrameTableStart = 30;
                 const int FrameStep = 10;
@@ -160,7 +160,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
         }
         private static IEnumerable<IParameterMap> GetInputOutputTableMapping()
         {
-            for (int i = 0; i < 30; ++i)
+            for (int i = 0; i < Constants.ProfileIOCount; ++i)
             {
                 const int InputOutputStart = 300;
                 const int Step = 10;
@@ -247,7 +247,7 @@ namespace FM12XXConfigurator.Common.ParameterMapping
         {
             // Forty-one event entries fill global addresses 100..140. Address 150, used by the
             // event number, lies outside this range as long as the count stays at or below 50.
-            for (var i = 0; i < 41; i++)
+            for (var i = 0; i < Constants.SmsEventCount; i++)
             {
                 yield return new EventDataSetCell(i).Global(100 + i);
             }
