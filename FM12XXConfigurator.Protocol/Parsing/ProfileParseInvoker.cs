@@ -65,16 +65,16 @@ namespace FM12XXConfigurator.Protocol.Parsing
                 id = element;
                 // Keys from 22 upward all use the SmsEvent parser. The default row index is the
                 // key minus 22, so key 25 uses row 3.
-                if (id > 22)
-                    id = 22;
+                if (id > (short)ParserId.SmsEvent)
+                    id = (short)ParserId.SmsEvent;
                 // A key below 22 with no registered parser throws KeyNotFoundException.
                 bool parsed = parsers[id].Fill(responses[element].Response, profile, out suppliedResponseParsed);
                 suppliedInputParsed &= suppliedResponseParsed;
                 if (!suppliedResponseParsed)
                 {
-                    if (id == 22)
+                    if (id == (short)ParserId.SmsEvent)
                     {
-                        dr = defaults.Tables["SmsEvent"].Rows[element - 22];
+                        dr = defaults.Tables["SmsEvent"].Rows[element - (short)ParserId.SmsEvent];
                         defaultcmd = string.Format("S:SMS_Event:{0},{1},{2},{3}{4}", dr["EventNum"], dr["Enable"], dr["NumberIndex"], dr["Text"], Protocol.Constants.ResponsePacketEndToken);
                         
                         // Only a default SmsEvent line can repair a failed SmsEvent parse. Other
@@ -82,7 +82,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
                         parsed = parsers[id].Fill(defaultcmd, profile, out suppliedResponseParsed);
                         // The key is prefixed with the row index, so different SmsEvent entries
                         // with the same text do not collide.
-                        validatedResponses.Add("(" + (element - 22) + ")" + responses[element].Response, defaultcmd);
+                        validatedResponses.Add("(" + (element - (short)ParserId.SmsEvent) + ")" + responses[element].Response, defaultcmd);
                     }
                     else
                         // Prefixed with the line's key in brackets, so failed lines with the same

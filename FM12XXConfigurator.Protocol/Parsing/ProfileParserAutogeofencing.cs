@@ -64,7 +64,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 8; }
+            get { return (short)ParserId.Autogeofencing; }
         }
     }
 }

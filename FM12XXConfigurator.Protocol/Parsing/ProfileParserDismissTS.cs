@@ -52,7 +52,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         /// </summary>
         public short ID
         {
-            get { return 19; }
+            get { return (short)ParserId.DismissTs; }
         }
     }
 }

@@ -50,7 +50,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 21; }
+            get { return (short)ParserId.SmsEventNumbers; }
         }
     }
 }

@@ -80,7 +80,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 9; }
+            get { return (short)ParserId.Geofence; }
         }
     }
 }

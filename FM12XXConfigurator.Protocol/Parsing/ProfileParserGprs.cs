@@ -54,7 +54,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 11; }
+            get { return (short)ParserId.Gprs; }
         }
     }
 }

@@ -61,7 +61,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 10; }
+            get { return (short)ParserId.Gsm; }
         }
     }
 }

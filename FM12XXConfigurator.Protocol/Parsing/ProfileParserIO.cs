@@ -98,7 +98,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 16; }
+            get { return (short)ParserId.IO; }
         }
     }
 }

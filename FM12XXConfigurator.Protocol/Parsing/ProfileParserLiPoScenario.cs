@@ -55,7 +55,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         /// </summary>
         public short ID
         {
-            get { return 20; }
+            get { return (short)ParserId.LiPoScenario; }
         }
     }
 }

@@ -76,7 +76,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         }
         public short ID
         {
-            get { return 15; }
+            get { return (short)ParserId.Operator; }
         }
     }
 }

@@ -67,7 +67,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 3; }
+            get { return (short)ParserId.Records; }
         }
 
         public string DefaultValue

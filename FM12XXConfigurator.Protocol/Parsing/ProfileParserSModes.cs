@@ -109,7 +109,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         }
         public short ID
         {
-            get { return 4; }
+            get { return (short)ParserId.SModes; }
         }
     }
 }

@@ -58,7 +58,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 5; }
+            get { return (short)ParserId.Scenarios; }
         }
     }
 }

@@ -52,7 +52,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         }
         public short ID
         {
-            get { return 13; }
+            get { return (short)ParserId.Securnum; }
         }
     }
 }

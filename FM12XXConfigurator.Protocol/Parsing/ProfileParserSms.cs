@@ -56,7 +56,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         }
         public short ID
         {
-            get { return 12; }
+            get { return (short)ParserId.Sms; }
         }
     }
 }

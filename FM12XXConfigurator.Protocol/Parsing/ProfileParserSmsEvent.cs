@@ -62,7 +62,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         public short ID
         {
             // Every reply key above 22 is mapped to this ID by ProfileParseInvoker.
-            get { return 22; }
+            get { return (short)ParserId.SmsEvent; }
         }
     }
 }

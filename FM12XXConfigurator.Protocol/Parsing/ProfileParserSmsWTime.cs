@@ -53,7 +53,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
         }
         public short ID
         {
-            get { return 14; }
+            get { return (short)ParserId.SmsWTime; }
         }
     }
 }

@@ -48,7 +48,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 1; }
+            get { return (short)ParserId.StartProfile; }
         }
     }
 }

@@ -60,7 +60,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 2; }
+            get { return (short)ParserId.System; }
         }
     }
 }

@@ -65,7 +65,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 6; }
+            get { return (short)ParserId.Trip; }
         }
     }
 }

@@ -38,7 +38,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public short ID
         {
-            get { return 17; }
+            get { return (short)ParserId.Version; }
         }
     }
 }
