@@ -325,9 +325,9 @@ namespace FM12XXConfigurator.Protocol
             int next = 0;
             foreach (object value in packet.RequestValues)
             {
-                bool text = value is string || value is DBNull;
-                object sent = text ? value.ToString() : value;
-                int parts = text ? value.ToString().Split(',').Length : 1;
+                bool asText = value is string || value is DBNull;
+                object sent = asText ? value.ToString() : value;
+                int parts = asText ? value.ToString().Split(',').Length : 1;
                 if (next + parts > tokens.Length)
                     return false;
                 string token = string.Join(",", tokens, next, parts);
@@ -335,7 +335,7 @@ namespace FM12XXConfigurator.Protocol
                 object echoed;
                 try
                 {
-                    echoed = text ? token : Convert.ChangeType(token, value.GetType(), CultureInfo.InvariantCulture);
+                    echoed = asText ? token : Convert.ChangeType(token, value.GetType(), CultureInfo.InvariantCulture);
                 }
                 catch (SystemException)
                 {

@@ -10,9 +10,9 @@ namespace FM12XXConfigurator.Protocol.FMEventArgs
     {
         private TimeoutReason _timeoutReason;
 
-        public TimeoutEventArgs(TimeoutReason tr)
+        public TimeoutEventArgs(TimeoutReason timeoutReason)
         {
-            _timeoutReason = tr;
+            _timeoutReason = timeoutReason;
         }
 
         public TimeoutReason TimeoutReason

@@ -20,12 +20,12 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         #endregion
 
-        private static readonly Regex ActualProfileRegex = new Regex(regexString, RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+        private static readonly Regex PeriodicInfoRegex = new Regex(regexString, RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.CultureInvariant);
         private Match _match;
 
         public PeriodicInfoResponse(string input)
         {
-            this._match = ActualProfileRegex.Match(input);
+            this._match = PeriodicInfoRegex.Match(input);
         }
 
         public bool IsValid

@@ -43,7 +43,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             }
         }
 
-        public bool Fill(Dictionary<short, IResponsePacket> responses, Common.Profile profile, out bool suppliedInputParsed, out Dictionary<string, string> validatedResponses)
+        public bool Fill(Dictionary<short, IResponsePacket> responses, Common.Profile profile, out bool suppliedInputParsed, out Dictionary<string, string> replacedLines)
         {
             // ReadXml runs on every call into the same DataSet, so each call merges rows in again.
             defaults.ReadXml(Common.Constants.DefaultProfilePath);
@@ -59,7 +59,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             DataRow dr;
             short id;
             string defaultcmd;
-            validatedResponses = new Dictionary<string, string>();
+            replacedLines = new Dictionary<string, string>();
             foreach (short element in responses.Keys)
             {
                 id = element;
@@ -82,12 +82,12 @@ namespace FM12XXConfigurator.Protocol.Parsing
                         parsed = parsers[id].Fill(defaultcmd, profile, out suppliedResponseParsed);
                         // The key is prefixed with the row index, so different SmsEvent entries
                         // with the same text do not collide.
-                        validatedResponses.Add("(" + (element - (short)ParserId.SmsEvent) + ")" + responses[element].Response, defaultcmd);
+                        replacedLines.Add("(" + (element - (short)ParserId.SmsEvent) + ")" + responses[element].Response, defaultcmd);
                     }
                     else
                         // Prefixed with the line's key in brackets, so failed lines with the same
                         // text, e.g. two empty ones, do not collide.
-                        validatedResponses.Add("[" + element + "]" + responses[element].Response, parsers[id].DefaultValue);
+                        replacedLines.Add("[" + element + "]" + responses[element].Response, parsers[id].DefaultValue);
                 }
                 // The result is false if any parser returned false, even after the fallback was
                 // tried.

@@ -9,7 +9,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
     /// </summary>
     internal class ProfileParserIButton : IProfileParser
     {
-        private static readonly Regex iButtoRegex = new Regex(
+        private static readonly Regex iButtonRegex = new Regex(
              string.Format(
                 "P:SIbuttons:(?<iButtonList>(([A-F\\d]{{16}},){{{0}}})(([A-F\\d]){{16}})){1}",
                 63 - 14,
@@ -18,12 +18,12 @@ namespace FM12XXConfigurator.Protocol.Parsing
 
         public bool Fill(string input, Profile profile, out bool suppliedInputParsed)
         {
-            var match = iButtoRegex.Match(input);
+            var match = iButtonRegex.Match(input);
             suppliedInputParsed = match.Success;
             if (!suppliedInputParsed)
             {
                 input = DefaultValue;
-                match = iButtoRegex.Match(input);
+                match = iButtonRegex.Match(input);
             }
             if (match.Success)
             {

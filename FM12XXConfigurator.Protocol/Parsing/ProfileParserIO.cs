@@ -30,7 +30,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             {
                 // Clearing first keeps a second Fill from leaving rows from an earlier read.
                 profile.IO.Clear();
-                var ais = match.Groups["data"].Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                var values = match.Groups["data"].Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 var IOGroup = 0;
                 // The bound of 150 relies on the regex having matched exactly 25 groups. IOId runs
                 // from 0 to 24.
@@ -41,33 +41,33 @@ namespace FM12XXConfigurator.Protocol.Parsing
                     newRow.IOId = (short)IOGroup;
                     IOGroup++;
                     byte parsedValue;
-                    if (Byte.TryParse(ais[j], NumberStyles.Integer, Globalization.FormatProvider, out parsedValue))
+                    if (Byte.TryParse(values[j], NumberStyles.Integer, Globalization.FormatProvider, out parsedValue))
                     {
                         newRow.Enable = parsedValue;
                     }
-                    if (Byte.TryParse(ais[j + 1], NumberStyles.Integer, Globalization.FormatProvider, out parsedValue))
+                    if (Byte.TryParse(values[j + 1], NumberStyles.Integer, Globalization.FormatProvider, out parsedValue))
                     {
                         newRow.Priority = parsedValue;
                     }
 
                     int parsedInteger;
-                    if (Int32.TryParse(ais[j + 2], NumberStyles.Integer, Globalization.FormatProvider, out parsedInteger))
+                    if (Int32.TryParse(values[j + 2], NumberStyles.Integer, Globalization.FormatProvider, out parsedInteger))
                     {
                         newRow.HighLevel = parsedInteger;
                     }
-                    if (Int32.TryParse(ais[j + 3], NumberStyles.Integer, Globalization.FormatProvider, out parsedInteger))
+                    if (Int32.TryParse(values[j + 3], NumberStyles.Integer, Globalization.FormatProvider, out parsedInteger))
                     {
                         newRow.LowLevel = parsedInteger;
                     }
 
-                    if (Byte.TryParse(ais[j + 4], NumberStyles.Integer, Globalization.FormatProvider, out parsedValue))
+                    if (Byte.TryParse(values[j + 4], NumberStyles.Integer, Globalization.FormatProvider, out parsedValue))
                     {
                         newRow.GenerateEvent = parsedValue;
                     }
                     uint parsedInt;
                     // AvgCounter is unsigned, so a negative value fails the parse and the column
                     // default is kept.
-                    if (UInt32.TryParse(ais[j + 5], NumberStyles.Integer, Globalization.FormatProvider, out parsedInt))
+                    if (UInt32.TryParse(values[j + 5], NumberStyles.Integer, Globalization.FormatProvider, out parsedInt))
                     {
                         newRow.AvgCounter = parsedInt;
                     }
