@@ -52,8 +52,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             {
                 // The "0." prefix turns the three parts into a four-part Version. For example,
                 // 01.02.03 becomes 0.1.2.3.
-                string codeVerStr = _match.Groups["codeVersion"].Value.Insert(0, "0.");
-                return new Version(codeVerStr);
+                return new Version(_match.Groups["codeVersion"].Value.Insert(0, "0."));
             }
         }
     }

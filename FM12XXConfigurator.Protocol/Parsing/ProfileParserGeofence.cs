@@ -69,7 +69,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
                 {
                     // Each default frame is shape 0, priority 1, event 3, with all coordinates at
                     // zero. The border size is 1000.
-                    values += string.Format(",0,1,3,0.000000,0.000000,0.000000,0.000000");
+                    values += ",0,1,3,0.000000,0.000000,0.000000,0.000000";
                 }
                 return string.Format(
                         "P:SGeofence:1000{0}{1}",

@@ -49,7 +49,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
                 var values = "0000000000000000";
                 for (var i = 1; i < 50; i++)
                 {
-                    values += string.Format(",0000000000000000");
+                    values += ",0000000000000000";
                 }
                 return string.Format(
                     "P:SIbuttons:{0}{1}",

@@ -68,9 +68,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
                     {
                         smsWeekTime += values[i + j] + ",";
                     }
-                    newRow.SmsWeekTime = string.Format(
-                        "{0}",
-                        smsWeekTime.Remove(smsWeekTime.Length - 1, 1));
+                    newRow.SmsWeekTime = smsWeekTime.Remove(smsWeekTime.Length - 1, 1);
                     profile.sModes.AddsModesRow(newRow);
                 }
                 return true;

@@ -28,7 +28,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             {
                 var newRow = profile.SSMSWTime.NewSSMSWTimeRow();
                 newRow.ProfileId = profile.CurrentProfileId;
-                newRow.WeekTime = match.Groups["smsWeekTime"].Value.ToString();
+                newRow.WeekTime = match.Groups["smsWeekTime"].Value;
                 profile.SSMSWTime.AddSSMSWTimeRow(newRow);
                 return true;
             }

@@ -10,8 +10,7 @@ namespace FM12XXConfigurator.Protocol.Requesting
             {
                 // The request is only ".info" followed by the packet end token, with no
                 // parameters.
-                var s = "" + string.Format(Globalization.FormatProvider, ".info{0}", Constants.RequestPacketEndToken);
-                return s;
+                return string.Format(Globalization.FormatProvider, ".info{0}", Constants.RequestPacketEndToken);
             }
         }
         #endregion
