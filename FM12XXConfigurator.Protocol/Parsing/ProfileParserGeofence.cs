@@ -65,7 +65,7 @@ namespace FM12XXConfigurator.Protocol.Parsing
             get
             {
                 var values = string.Empty;
-                for (var i = 0; i < 5; i++)
+                for (var i = 0; i < Common.Constants.ProfileGeoFencesCount; i++)
                 {
                     // Each default frame is shape 0, priority 1, event 3, with all coordinates at
                     // zero. The border size is 1000.
