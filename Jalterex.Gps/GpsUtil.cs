@@ -59,11 +59,11 @@ namespace Jalterex.Gps
 
             // Haversine term a; the sum is 0 for equal points and 1 for antipodal points, so the
             // Sqrt(1 - a) in the next step stays real.
-            var latlon = sinLat * sinLat + Math.Cos(lat1) * Math.Cos(lat2) * sinLon * sinLon;
+            var haversine = sinLat * sinLat + Math.Cos(lat1) * Math.Cos(lat2) * sinLon * sinLon;
 
             // Atan2 of sqrt(a) and sqrt(1 - a) gives the central angle without the precision loss
             // Asin has near 1; e.g. a = 0.5 gives pi/2, about 10001 km.
-            double angle = 2 * Math.Atan2(Math.Sqrt(latlon), Math.Sqrt(1 - latlon));
+            double angle = 2 * Math.Atan2(Math.Sqrt(haversine), Math.Sqrt(1 - haversine));
             double value = EARTH_RADIUS_KM * angle;
             return Math.Abs(value);
         }
@@ -669,12 +669,12 @@ namespace Jalterex.Gps
             // Truncate works toward zero, so negative input gives negative minutes and seconds
             // too, e.g. -1.5 gives -1, -30, 0.
             deg = (int)Math.Truncate(value);
-            double tmp = (value - deg) * 60;
+            double minutes = (value - deg) * 60;
 
-            min = (int)tmp;
+            min = (int)minutes;
             // Seconds are truncated rather than rounded, so a value just below a whole second
             // loses one.
-            sec = (int)((tmp - min) * 60);
+            sec = (int)((minutes - min) * 60);
         }
 
         #endregion
@@ -706,12 +706,12 @@ namespace Jalterex.Gps
             }
             else
             {
-                double dLong = linePoint1.Long + u * (linePoint2.Long - linePoint1.Long);
-                double dLat = linePoint1.Lat + u * (linePoint2.Lat - linePoint1.Lat);
+                double footLong = linePoint1.Long + u * (linePoint2.Long - linePoint1.Long);
+                double footLat = linePoint1.Lat + u * (linePoint2.Lat - linePoint1.Lat);
 
                 // The foot is found in flat degree space, but the distance to it is great-circle
                 // km.
-                value = Distance(point.Long, point.Lat, dLong, dLat);
+                value = Distance(point.Long, point.Lat, footLong, footLat);
             }
             return value;
         }
@@ -720,15 +720,15 @@ namespace Jalterex.Gps
         {
             // Bearings in degrees: 0 gives the north latitude, 180 the south latitude, 90 the east
             // longitude and 270 the west longitude. Only the needed output of each call is kept.
-            const int left = 180;
-            const int top = 90;
-            const int bottom = 270;
+            const int south = 180;
+            const int east = 90;
+            const int west = 270;
             double temp = 0;
 
             GpsUtil.DestinationPoint(longitude, latitude, 0, radius, out temp, out y2Boundries);
-            GpsUtil.DestinationPoint(longitude, latitude, left, radius, out temp, out y1Boundries);
-            GpsUtil.DestinationPoint(longitude, latitude, top, radius, out x2Boundries, out temp);
-            GpsUtil.DestinationPoint(longitude, latitude, bottom, radius, out x1Boundries, out temp);
+            GpsUtil.DestinationPoint(longitude, latitude, south, radius, out temp, out y1Boundries);
+            GpsUtil.DestinationPoint(longitude, latitude, east, radius, out x2Boundries, out temp);
+            GpsUtil.DestinationPoint(longitude, latitude, west, radius, out x1Boundries, out temp);
 
         }
 
