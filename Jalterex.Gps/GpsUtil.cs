@@ -64,8 +64,7 @@ namespace Jalterex.Gps
             // Atan2 of sqrt(a) and sqrt(1 - a) gives the central angle without the precision loss
             // Asin has near 1; e.g. a = 0.5 gives pi/2, about 10001 km.
             double angle = 2 * Math.Atan2(Math.Sqrt(haversine), Math.Sqrt(1 - haversine));
-            double value = EARTH_RADIUS_KM * angle;
-            return Math.Abs(value);
+            return Math.Abs(EARTH_RADIUS_KM * angle);
         }
 
         /// <summary>
@@ -152,8 +151,7 @@ namespace Jalterex.Gps
             double distance = Distance(location, circleCenter);
             // The absolute value makes points inside and outside the circle both give a positive
             // gap, e.g. 3 km from a 5 km centre gives 2.
-            double value = Math.Abs(distance - circleRadius);
-            return value;
+            return Math.Abs(distance - circleRadius);
         }
 
         /// <summary>
@@ -173,8 +171,7 @@ namespace Jalterex.Gps
             points.Add(bottomRight);
             points.Add(new GpsLocation(bottomRight.Lat, topLeft.Long));
 
-            double dist = Distance(location, points);
-            return dist;
+            return Distance(location, points);
         }
         #endregion
 
@@ -595,8 +592,7 @@ namespace Jalterex.Gps
             double m1 = (point1.Lat - center.Lat) / (point1.Long - center.Long);
             double m2 = (center.Lat - point2.Lat) / (center.Long - point2.Long);
 
-            double angle = Rad2Deg(Math.Atan((m2 - m1) / (1 + m1 * m2)));
-            return angle;
+            return Rad2Deg(Math.Atan((m2 - m1) / (1 + m1 * m2)));
         }
 
         public enum PointDirection
