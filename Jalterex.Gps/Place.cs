@@ -142,7 +142,7 @@ namespace Jalterex.Gps
             // Each {token} is replaced with text for it. {s} puts a delimiter before the next
             // value written, and {p} writes a single space.
             StringBuilder sb = new StringBuilder();
-            bool first = false;
+            bool delimiterPending = false;
 
             MatchCollection matches = _formatRegex.Matches(format);
 
@@ -150,7 +150,7 @@ namespace Jalterex.Gps
             {
                 if (match.Groups["format"].Value == "s")
                 {
-                    first = true;
+                    delimiterPending = true;
                 }
 
                 if (match.Groups["format"].Value == "p")
@@ -159,18 +159,18 @@ namespace Jalterex.Gps
                 }
                 else
                 {
-                    string pfmr = PreFormat(match.Groups["format"].Value);
-                    if (!String.IsNullOrEmpty(pfmr))
+                    string token = PreFormat(match.Groups["format"].Value);
+                    if (!String.IsNullOrEmpty(token))
                     {
                         // After PreFormat the token is "type" or "&type", optionally followed by
                         // ":d" to append the distance.
-                        string[] pfmrParts = pfmr.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (pfmrParts.Length > 0)
+                        string[] tokenParts = token.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                        if (tokenParts.Length > 0)
                         {
-                            pfmr = pfmrParts[0];
+                            token = tokenParts[0];
 
                             bool withDist;
-                            if (pfmrParts.Length > 1 && pfmrParts[1] == DistanceMark)
+                            if (tokenParts.Length > 1 && tokenParts[1] == DistanceMark)
                             {
                                 withDist = true;
                             }
@@ -180,10 +180,10 @@ namespace Jalterex.Gps
                             }
 
                             bool showParent;
-                            if (pfmr.StartsWith("&"))
+                            if (token.StartsWith("&"))
                             {
                                 showParent = true;
-                                pfmr = pfmr.TrimStart(new[] { '&' });
+                                token = token.TrimStart(new[] { '&' });
                             }
                             else
                             {
@@ -192,7 +192,7 @@ namespace Jalterex.Gps
 
                             Int32 type;
                             // A type that does not parse becomes 0.
-                            Int32.TryParse(pfmr, NumberStyles.Integer, CultureInfo.InvariantCulture, out type);
+                            Int32.TryParse(token, NumberStyles.Integer, CultureInfo.InvariantCulture, out type);
 
                             IList<PlaceField> placeFields = FindAll((PlaceFieldType)type);
                             foreach (PlaceField placeField in placeFields)
@@ -216,11 +216,11 @@ namespace Jalterex.Gps
 
                                     if (!showParent || placeField.Parent != null)
                                     {
-                                        if (first)
+                                        if (delimiterPending)
                                         {
                                             sb.Append(ToStringDelimiter);
                                         }
-                                        first = false;
+                                        delimiterPending = false;
 
                                         if (withDist)
                                         {
@@ -300,7 +300,7 @@ namespace Jalterex.Gps
             foreach (string typeFormat in typeFormats)
             {
                 formatPre = typeFormat;
-                bool hasPlace = true;
+                bool keepSearching = true;
 
                 if (formatPre.EndsWith(":" + DistanceMark))
                 {
@@ -338,8 +338,8 @@ namespace Jalterex.Gps
                     IList<PlaceField> fields = FindAll((PlaceFieldType)type);
                     if (fields.Count > 0)
                     {
-                        // hasPlace false means a type with data was found, and the loop stops.
-                        hasPlace = false;
+                        // keepSearching false means a type with data was found, and the loop stops.
+                        keepSearching = false;
                     }
                     else
                     {
@@ -347,7 +347,7 @@ namespace Jalterex.Gps
                     }
                 }
 
-                if (!hasPlace)
+                if (!keepSearching)
                 {
                     break;
                 }
