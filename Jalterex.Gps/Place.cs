@@ -13,7 +13,7 @@ namespace Jalterex.Gps
     public class Place : IGpsLocation
     {
         IList<PlaceField> _fields = new List<PlaceField>();
-        private readonly Regex _formatRegex = new Regex(@"\{(?<format>[^\}]*)\}", RegexOptions.CultureInvariant);
+        private readonly Regex _formatRegex = new Regex(FormatRegexString, RegexOptions.CultureInvariant);
         private const string ToStringDelimiter = ", ";
         private const string ToStringSpace = " ";
         private const string DistanceStringFormat = "{0} ({1:0.0})";
