@@ -91,11 +91,11 @@ namespace Jalterex.MapControl.MapControl
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Every .css and every .js resource under this prefix is inlined into the one page.
             string startsWith = $"{assembly.GetName().Name}.EmbeddedContent.";
-            var assemblyNames = assembly.GetManifestResourceNames();
+            var resourceNames = assembly.GetManifestResourceNames();
 
-            var css = ReadAssemblyFiles(assemblyNames, startsWith, ".css");
-            var script = ReadAssemblyFiles(assemblyNames, startsWith, ".js");
-            var html = ReadAssemblyFiles(assemblyNames, $"{assembly.GetName().Name}.MapControl.{mapName}.html",
+            var css = ReadAssemblyFiles(resourceNames, startsWith, ".css");
+            var script = ReadAssemblyFiles(resourceNames, startsWith, ".js");
+            var html = ReadAssemblyFiles(resourceNames, $"{assembly.GetName().Name}.MapControl.{mapName}.html",
                 ".html");
 
             // Both markers must exist, start before end, or Substring throws. For example, start
@@ -120,9 +120,9 @@ namespace Jalterex.MapControl.MapControl
             return string.Join(Environment.NewLine, names
                 .OrderBy(x => x)
                 .Where(n => n.StartsWith(startsWith) && n.EndsWith(endsWith, StringComparison.InvariantCultureIgnoreCase))
-                .Select(assemblyName =>
+                .Select(resourceName =>
                 {
-                    using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(assemblyName))
+                    using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
                     {
                         // A null entry joins as an empty string.
                         if (stream == null) return null;

@@ -53,7 +53,7 @@ namespace Jalterex.MapControl.MapControl
         /// Every event here starts with an empty handler, so raising it never needs a null check,
         /// even with no subscribers.
         /// </summary>
-        public event EventHandler<EventArgs> MapLoading = (param0, param1) => { };
+        public event EventHandler<EventArgs> MapLoading = (sender, e) => { };
 
         #endregion
         #region Public methods - JavaScript Callbacks
@@ -154,7 +154,7 @@ namespace Jalterex.MapControl.MapControl
             if (shapes == null)
                 return;
 
-            OnShapesSaved(shapes);
+            OnShapesUpdated(shapes);
         }
 
         /// <summary>
@@ -225,13 +225,13 @@ namespace Jalterex.MapControl.MapControl
         /// <summary>
         /// Raised only through MapLoaded, when the page reports that loading has finished.
         /// </summary>
-        public event EventHandler OnMapLoaded = (param0, param1) => { };
+        public event EventHandler OnMapLoaded = (sender, e) => { };
 
-        public event EventHandler<MapControlEventArgs.ShapesUpdatedEventArgs> ShapesUpdated = (param0, param1) => { };
+        public event EventHandler<MapControlEventArgs.ShapesUpdatedEventArgs> ShapesUpdated = (sender, e) => { };
 
-        public event EventHandler<MapControlEventArgs.ShapeUpdatedEventArgs> ShapeUpdated = (param0, param1) => { };
+        public event EventHandler<MapControlEventArgs.ShapeUpdatedEventArgs> ShapeUpdated = (sender, e) => { };
 
-        public event EventHandler<MapControlEventArgs.ShapesRemovedEventArgs> ShapesRemoved = (param0, param1) => { };
+        public event EventHandler<MapControlEventArgs.ShapesRemovedEventArgs> ShapesRemoved = (sender, e) => { };
 
         #endregion
 
@@ -289,7 +289,7 @@ namespace Jalterex.MapControl.MapControl
             MapLoading(this, EventArgs.Empty);
         }
 
-        private void OnShapesSaved(System.Collections.Generic.ICollection<Shape> shapes)
+        private void OnShapesUpdated(System.Collections.Generic.ICollection<Shape> shapes)
         {
             ShapesUpdated(this, new MapControlEventArgs.ShapesUpdatedEventArgs(shapes));
         }

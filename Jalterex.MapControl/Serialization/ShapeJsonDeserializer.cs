@@ -53,11 +53,11 @@ namespace Jalterex.MapControl.Serialization
             return shape;
         }
 
-        public System.Collections.Generic.ICollection<Shape> DeserializeShapeCollection(string shapeJsonString)
+        public System.Collections.Generic.ICollection<Shape> DeserializeShapeCollection(string shapeCollectionString)
         {
             // Picks each object out of the text that holds a flat "Coordinates" array of numeric
             // objects. The pattern allows no whitespace, so only compact JSON matches.
-            var shapeMatches = Regex.Matches(shapeJsonString,
+            var shapeMatches = Regex.Matches(shapeCollectionString,
                 @"(?<shape>(\{(\""\w+\"":([+|-]?[0-9]+([,.][0-9]+)?)?(\w+),?)*""Coordinates"":\[(?<Coordinates>(\{(\""\w+\"":[+|-]?[0-9]+([,.][0-9]+)?,?)+\}\,?))+\]\,?(\""\w+\"":([+|-]?[0-9]+([,.][0-9]+)?)?(\w+),?)*\}))",
                 RegexOptions.CultureInvariant);
 
