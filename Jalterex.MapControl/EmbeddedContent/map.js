@@ -94,7 +94,7 @@ function toJson(shape) {
     return JSON.stringify({ ShapeType: shape.ShapeType, Coordinates: shape.Coordinates });
 }
 
-function num(value) {
+function round6(value) {
     return Math.round(value * 1e6) / 1e6;
 }
 
@@ -105,7 +105,7 @@ function toPoint(c) {
 function position(e) {
     e = e || window.event;
     var r = surface.getBoundingClientRect(), x = e.clientX - r.left, y = e.clientY - r.top;
-    return { x: x, y: y, Lat: num(view.lat - (y - surface.height / 2) / view.scale), Lng: num(view.lng + (x - surface.width / 2) / view.scale) };
+    return { x: x, y: y, Lat: round6(view.lat - (y - surface.height / 2) / view.scale), Lng: round6(view.lng + (x - surface.width / 2) / view.scale) };
 }
 
 // Corners in the order of Rectangle: (Y1,X1), (Y2,X1), (Y1,X2), (Y2,X2).
@@ -239,8 +239,8 @@ function mouseMove(e) {
     } else if (dragging && dragging.shape) {
         var list = dragging.shape.Coordinates;
         for (var i = 0; i < (dragging.shape.ShapeType === 0 ? 1 : list.length); i++) {
-            list[i].Lat = num(list[i].Lat + p.Lat - dragging.from.Lat);
-            list[i].Lng = num(list[i].Lng + p.Lng - dragging.from.Lng);
+            list[i].Lat = round6(list[i].Lat + p.Lat - dragging.from.Lat);
+            list[i].Lng = round6(list[i].Lng + p.Lng - dragging.from.Lng);
         }
         dragging.from = p;
         dragging.moved = true;
