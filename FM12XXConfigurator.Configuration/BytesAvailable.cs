@@ -70,7 +70,7 @@ namespace FM12XXConfigurator.Configuration
                 }
 
                 // Every configured IO must have a matching IOId row, or indexing [0] throws.
-                DataRow row = ((DataTable)_profile.IO).Select("IOId=" + item.Id)[0];
+                DataRow row = _profile.IO.Select("IOId=" + item.Id)[0];
 
                 // The Enable column holds the numeric IOStatus value.
                 IOStatus status = (IOStatus)Enum.ToObject(typeof(IOStatus), row["Enable"]);
@@ -95,8 +95,7 @@ namespace FM12XXConfigurator.Configuration
 
             int eventual = CountEventualRecords();
 
-            int available = buffer - consumed - headers - eventual;
-            return available;
+            return buffer - consumed - headers - eventual;
         }
 
         /// <summary>
