@@ -250,12 +250,12 @@ namespace FM12XXConfigurator.Configuration
         /// <summary>
         /// Gets the control associated with type.
         /// </summary>
-        /// <param name="qType">Control type.</param>
+        /// <param name="controlType">Control type.</param>
         /// <returns>Control.</returns>
-        public Control GetControl(System.Type qType)
+        public Control GetControl(System.Type controlType)
         {
             // Returns null for a type that is not registered.
-            return _configControlsTable[qType] as Control;
+            return _configControlsTable[controlType] as Control;
         }
 
         /// <summary>
