@@ -63,7 +63,7 @@ namespace FM12XXConfigurator.Configuration
             // 65535 is the largest value an unsigned 16-bit field holds, which bounds the
             // activation timeout.
             autoGeofencingActivationTimoutNumericUpDown.Minimum = 0;
-            autoGeofencingActivationTimoutNumericUpDown.Maximum = 65535;
+            autoGeofencingActivationTimoutNumericUpDown.Maximum = ushort.MaxValue;
             autoGeofencingActivationTimoutNumericUpDown.TextChanged += new EventHandler(numericUpDown_TextChanged);
 
             autoGeofencingRadiusNumericUpDown.Minimum = 0;

@@ -188,7 +188,7 @@ namespace FM12XXConfigurator.Configuration
             frameBorderSizeNumericUpDown.TextChanged += numericUpDown_TextChanged;
 
             autoGeofencingActivationTimoutNumericUpDown.Minimum = 0;
-            autoGeofencingActivationTimoutNumericUpDown.Maximum = 65535;
+            autoGeofencingActivationTimoutNumericUpDown.Maximum = ushort.MaxValue;
             autoGeofencingActivationTimoutNumericUpDown.TextChanged += numericUpDown_TextChanged;
 
             autoGeofencingRadiusNumericUpDown.Minimum = 0;

@@ -55,12 +55,12 @@ namespace FM12XXConfigurator.Configuration
 
       this.startStopSpeedNumericUpDown.Minimum = 0;
       // 255 is the largest value a byte can hold.
-      this.startStopSpeedNumericUpDown.Maximum = 255;
+      this.startStopSpeedNumericUpDown.Maximum = byte.MaxValue;
       this.startStopSpeedNumericUpDown.TextChanged += this.numericUpDown_TextChanged;
 
       this.ignitionOffTimoutNumericUpDown.Minimum = 0;
       // 65535 is the largest value an unsigned 16-bit number can hold.
-      this.ignitionOffTimoutNumericUpDown.Maximum = 65535;
+      this.ignitionOffTimoutNumericUpDown.Maximum = ushort.MaxValue;
       this.ignitionOffTimoutNumericUpDown.TextChanged += this.numericUpDown_TextChanged;
 
       this.continuousDistanceCountingComboBox.DisplayMember = "Key";
