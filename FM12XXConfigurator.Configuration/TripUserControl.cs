@@ -139,7 +139,7 @@ namespace FM12XXConfigurator.Configuration
       this.ioElementsButton.Enabled = state;
     }
 
-    private void trinDetectionStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
+    private void tripDetectionStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
     {
       this.CheckEnable();
 
@@ -183,10 +183,10 @@ namespace FM12XXConfigurator.Configuration
     private void ioElementsButton_Click(object sender, EventArgs e)
     {
       var button = (Button)sender;
-      var t1 = button.FindForm().GetType();
+      var formType = button.FindForm().GetType();
       // The host form is reached by reflection, so it must expose a public instance method with
       // this exact name and no parameters, or InvokeMember throws.
-      t1.InvokeMember(
+      formType.InvokeMember(
         "SwitchNavigationControlToIO",
         System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
         | System.Reflection.BindingFlags.InvokeMethod,
@@ -198,10 +198,10 @@ namespace FM12XXConfigurator.Configuration
     private void button1_Click(object sender, EventArgs e)
     {
       var button = (Button)sender;
-      var t1 = button.FindForm().GetType();
+      var formType = button.FindForm().GetType();
       // Same reflection rule as the IO button: the form needs a public parameterless
       // SwitchNavigationControlToSmsNumber.
-      t1.InvokeMember(
+      formType.InvokeMember(
         "SwitchNavigationControlToSmsNumber",
         System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
         | System.Reflection.BindingFlags.InvokeMethod,
@@ -303,7 +303,7 @@ namespace FM12XXConfigurator.Configuration
       this.tripDetectionStatusComboBox.Name = "tripDetectionStatusComboBox";
       this.tripDetectionStatusComboBox.Size = new System.Drawing.Size(100, 21);
       this.tripDetectionStatusComboBox.TabIndex = 0;
-      this.tripDetectionStatusComboBox.SelectedIndexChanged += this.trinDetectionStatusComboBox_SelectedIndexChanged;
+      this.tripDetectionStatusComboBox.SelectedIndexChanged += this.tripDetectionStatusComboBox_SelectedIndexChanged;
       // 
       // startStopSpeedNumericUpDown
       // 
