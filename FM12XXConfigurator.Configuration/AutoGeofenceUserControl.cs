@@ -85,10 +85,10 @@ namespace FM12XXConfigurator.Configuration
         {
             // SelectedValue is the byte from autoGeofencingStatus, so 0 disables and 1 enables the
             // two settings panels.
-            bool Enable = Convert.ToBoolean(autoGeofencingActivateComboBox.SelectedValue);
+            bool enabled = Convert.ToBoolean(autoGeofencingActivateComboBox.SelectedValue);
 
-            autoGeofencingTableLayoutPanel.Enabled = Enable;
-            autoGeofencingRadiusTableLayoutPanel.Enabled = Enable;
+            autoGeofencingTableLayoutPanel.Enabled = enabled;
+            autoGeofencingRadiusTableLayoutPanel.Enabled = enabled;
         }
 
         #endregion
@@ -176,18 +176,18 @@ namespace FM12XXConfigurator.Configuration
 
             if (numeric != null)
             {
-                long temp;
+                long value;
 
                 // A non-numeric, non-empty entry is left as typed; only a parsed value outside
                 // Minimum..Maximum or an empty box is rewritten. Example: typing 70000 in the
                 // timeout box becomes 65535, and clearing the radius box becomes 0.
-                if (long.TryParse(numeric.Text, out temp))
+                if (long.TryParse(numeric.Text, out value))
                 {
-                    if (temp < numeric.Minimum)
+                    if (value < numeric.Minimum)
                     {
                         numeric.Text = numeric.Minimum.ToString();
                     }
-                    else if (temp > numeric.Maximum)
+                    else if (value > numeric.Maximum)
                     {
                         numeric.Text = numeric.Maximum.ToString();
                     }
@@ -212,10 +212,10 @@ namespace FM12XXConfigurator.Configuration
         private void iButton_Click(object sender, EventArgs e)
         {
             Button senderButton = sender as Button;
-            Type Temp = senderButton.FindForm().GetType();
+            Type formType = senderButton.FindForm().GetType();
             // The host form is reached by reflection, so it must expose a public instance method
             // with this exact name and no parameters, or the call throws at run time.
-            Temp.InvokeMember("SwitchNavigationControlToIButton",
+            formType.InvokeMember("SwitchNavigationControlToIButton",
                     BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, senderButton.FindForm(), new object[] { });
         }
     }
