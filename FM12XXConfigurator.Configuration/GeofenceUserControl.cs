@@ -247,29 +247,29 @@ namespace FM12XXConfigurator.Configuration
         /// </summary>
         private void LongitudeValidator(object sender, CancelEventArgs e)
         {
-            TextBox textBoxes = sender as TextBox;
+            TextBox textBox = sender as TextBox;
 
-            if (textBoxes != null)
+            if (textBox != null)
             {
                 Double dCoord;
                 // Parsing uses the current culture, so the decimal separator typed by the user
                 // follows the system locale; the bound display uses CoordFormat, which also
                 // formats with the current culture, so round-tripping stays consistent.
-                if (Double.TryParse(textBoxes.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dCoord))
+                if (Double.TryParse(textBox.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dCoord))
                 {
                     if ((dCoord < -180) || (dCoord > 180))
                     {
-                        errorProvider1.SetError(textBoxes, Resources.LongRange);
-                        errorProvider1.SetIconPadding(textBoxes, 12);
+                        errorProvider1.SetError(textBox, Resources.LongRange);
+                        errorProvider1.SetIconPadding(textBox, 12);
                         e.Cancel = true;
                     }
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(textBoxes.Text.Trim()))
+                    if (!string.IsNullOrEmpty(textBox.Text.Trim()))
                     {
-                        errorProvider1.SetError(textBoxes, Resources.BadLong);
-                        errorProvider1.SetIconPadding(textBoxes, 12);
+                        errorProvider1.SetError(textBox, Resources.BadLong);
+                        errorProvider1.SetIconPadding(textBox, 12);
                         e.Cancel = true;
                     }
                 }
@@ -293,26 +293,26 @@ namespace FM12XXConfigurator.Configuration
         /// </summary>
         private void LatitudeValidator(object sender, CancelEventArgs e)
         {
-            TextBox textBoxes = sender as TextBox;
+            TextBox textBox = sender as TextBox;
 
-            if (textBoxes != null)
+            if (textBox != null)
             {
                 Double dCoord;
-                if (Double.TryParse(textBoxes.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dCoord))
+                if (Double.TryParse(textBox.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dCoord))
                 {
                     if ((dCoord < -90) || (dCoord > 90))
                     {
-                        errorProvider1.SetError(textBoxes, Resources.LatRange);
-                        errorProvider1.SetIconPadding(textBoxes, 12);
+                        errorProvider1.SetError(textBox, Resources.LatRange);
+                        errorProvider1.SetIconPadding(textBox, 12);
                         e.Cancel = true;
                     }
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(textBoxes.Text.Trim()))
+                    if (!string.IsNullOrEmpty(textBox.Text.Trim()))
                     {
-                        errorProvider1.SetError(textBoxes, Resources.BadLat);
-                        errorProvider1.SetIconPadding(textBoxes, 12);
+                        errorProvider1.SetError(textBox, Resources.BadLat);
+                        errorProvider1.SetIconPadding(textBox, 12);
                         e.Cancel = true;
                     }
                 }
