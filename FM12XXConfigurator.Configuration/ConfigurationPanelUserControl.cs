@@ -52,14 +52,6 @@ namespace FM12XXConfigurator.Configuration
         }
 
         /// <summary>
-        /// Older name of <see cref="Profile"/>.
-        /// </summary>
-        protected Profile f
-        {
-            get { return _profile; }
-        }
-
-        /// <summary>
         /// Commits pending edits of the page into the profile.
         /// </summary>
         public virtual void EndEdit()

@@ -383,9 +383,9 @@ namespace FM12XXConfigurator.Configuration
         {
             base.SetDataBindings();
 
-            _geofencingBindingSource = new BindingSource(f.Geofencing, string.Empty);
-            _frameBindingSource = new BindingSource(f.Frame, string.Empty);
-            _autoGeofencingBindingSource = new BindingSource(f.AutoGeofencing, string.Empty);
+            _geofencingBindingSource = new BindingSource(Profile.Geofencing, string.Empty);
+            _frameBindingSource = new BindingSource(Profile.Frame, string.Empty);
+            _autoGeofencingBindingSource = new BindingSource(Profile.AutoGeofencing, string.Empty);
 
             // Border size, activation timeout and radius bind to Text with updates on every
             // property change, so numericUpDown_TextChanged clamps the text before the value
@@ -464,8 +464,8 @@ namespace FM12XXConfigurator.Configuration
             // The SMS controls address their event slots by absolute number: fixed zones start at
             // 30 and the automatic geofence uses 35, which sits right after the five zone slots 30
             // to 34.
-            geofencingSmsEventUserControl.SetDataBindings(f, 30 + geofencingZoneComboBox.SelectedIndex);
-            autoGeofencingSmsEventUserControl.SetDataBindings(f, 35);
+            geofencingSmsEventUserControl.SetDataBindings(Profile, 30 + geofencingZoneComboBox.SelectedIndex);
+            autoGeofencingSmsEventUserControl.SetDataBindings(Profile, 35);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace FM12XXConfigurator.Configuration
         {
             CheckEnable();
             if (((ComboBox)sender).SelectedIndex == 1)
-                BytesAvailable.CheckBytesAvailable(f, (Control)sender);
+                BytesAvailable.CheckBytesAvailable(Profile, (Control)sender);
             autoGeofencingSmsEventUserControl.Enabled = ((ComboBox)sender).SelectedIndex == 1;
         }
 

@@ -157,7 +157,7 @@ namespace FM12XXConfigurator.Configuration
             base.EndEdit();
             if (_bindingSource != null)
             {
-                // Pushes pending control edits into the current f.IO row.
+                // Pushes pending control edits into the current Profile.IO row.
                 _bindingSource.EndEdit();
             }
             smsEventUserControl1.EndEdit();
@@ -172,9 +172,9 @@ namespace FM12XXConfigurator.Configuration
 
             foreach (IOElement element in _ioElementCollection)
             {
-                // Every element id needs a row in f.IO. Otherwise [0] throws
+                // Every element id needs a row in Profile.IO. Otherwise [0] throws
                 // IndexOutOfRangeException.
-                DataRow ioRow = f.IO.Select(string.Format("IOId={0}", element.Id))[0];
+                DataRow ioRow = Profile.IO.Select(string.Format("IOId={0}", element.Id))[0];
                 // Status values other than the three cases add no item. Every later item then
                 // shifts off its IOId position.
                 var ioStatus = (IOStatus)Enum.ToObject(typeof(IOStatus), ioRow["Enable"]);
@@ -203,7 +203,7 @@ namespace FM12XXConfigurator.Configuration
 
             // A new binding source is made on every rebind. It must exist before SelectedIndex is
             // set, or the selection handler returns without positioning any row.
-            _bindingSource = new BindingSource(f.IO, string.Empty);
+            _bindingSource = new BindingSource(Profile.IO, string.Empty);
             ioPropertyComboBox.SelectedIndex = 0;
 
             // The stored value is shown as it is. OnPropertyChanged writes a new selection to the
@@ -219,7 +219,7 @@ namespace FM12XXConfigurator.Configuration
             SetBindingHandlers(avgNumericUpDown.DataBindings.Add("Text", _bindingSource, "AvgCounter", false, DataSourceUpdateMode.OnPropertyChanged));
 
             // The SMS control is bound starting at row 0, matching the first selected channel.
-            smsEventUserControl1.SetDataBindings(f, 0);
+            smsEventUserControl1.SetDataBindings(Profile, 0);
             bytesAvailableTextBox.Text = string.Format("{0}", CountBytes);
         }
 
@@ -253,8 +253,8 @@ namespace FM12XXConfigurator.Configuration
             if (_bindingSource != null)
             {
                 // The combo position is used as the IOId, so item i must stand for IOId i. The
-                // returned index is a position in _bindingSource, and f.IO[index] below reads the
-                // same row only while the binding source is unsorted and unfiltered over f.IO.
+                // returned index is a position in _bindingSource, and Profile.IO[index] below reads the
+                // same row only while the binding source is unsorted and unfiltered over Profile.IO.
                 int index = _bindingSource.Find("IOId", ioPropertyComboBox.SelectedIndex);
                 if (index != -1)
                 {
@@ -265,10 +265,10 @@ namespace FM12XXConfigurator.Configuration
                     // the selection and raises enableComboBox_SelectedIndexChanged, and the
                     // OnPropertyChanged binding can then write that reset value into the row. The
                     // value read here is put back afterwards.
-                    byte status = f.IO[index].Enable;
+                    byte status = Profile.IO[index].Enable;
 
                     // This tests the row position, not the IOId. It picks channel 2 only while
-                    // f.IO rows are in IOId order.
+                    // Profile.IO rows are in IOId order.
                     if (index != 2)
                     {
                         // The list is swapped only when the channel kind changes. Each swap
@@ -349,7 +349,7 @@ namespace FM12XXConfigurator.Configuration
                 // Pending edits are committed first, so the byte count below sees the new Enable
                 // value.
                 EndEdit();
-                BytesAvailable.CheckBytesAvailable(f, enableComboBox);
+                BytesAvailable.CheckBytesAvailable(Profile, enableComboBox);
                 bytesAvailableTextBox.Text = CountBytes.ToString();
                 CheckEnabled();
 
@@ -494,7 +494,7 @@ namespace FM12XXConfigurator.Configuration
         private int CountBytes { get
         {
             EndEdit();
-            return BytesAvailable.CalcBytesAvailable(f);
+            return BytesAvailable.CalcBytesAvailable(Profile);
         }}
 
         #endregion

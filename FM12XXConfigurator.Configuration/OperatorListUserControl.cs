@@ -70,17 +70,17 @@ namespace FM12XXConfigurator.Configuration
         protected override void SetDataBindings()
         {
             base.SetDataBindings();
-            _timeStepBindingSource = new BindingSource(f.OperatorTimeStep, string.Empty);
+            _timeStepBindingSource = new BindingSource(Profile.OperatorTimeStep, string.Empty);
             _homeOperatorBindingSource =
-                new BindingSource(f.HomeOperator, string.Empty);
+                new BindingSource(Profile.HomeOperator, string.Empty);
             // Subscribed before the grid is bound, so every code edit is checked, including those
             // from paste and Delete.
-            f.OperatorsList.ColumnChanging +=
+            Profile.OperatorsList.ColumnChanging +=
                 new DataColumnChangeEventHandler(
                 OperatorsList_ColumnChanging);
             _operatorsListBindingSource = 
                 new BindingSource(
-                    f.OperatorsList, string.Empty);
+                    Profile.OperatorsList, string.Empty);
             HomeOperatorCodeTextBox.DataBindings.Add("Text",
                     _homeOperatorBindingSource, "HomeOperator");
 
@@ -103,7 +103,7 @@ namespace FM12XXConfigurator.Configuration
         protected override void ClearDataBindings()
         {
             base.ClearDataBindings();
-            f.OperatorsList.ColumnChanging -= OperatorsList_ColumnChanging;
+            Profile.OperatorsList.ColumnChanging -= OperatorsList_ColumnChanging;
             HomeOperatorCodeTextBox.DataBindings.Clear();
             timeStepNumericUpDown.DataBindings.Clear();
             operatorsNumberedDataGridView.DataSource = null;
@@ -252,7 +252,7 @@ namespace FM12XXConfigurator.Configuration
         private void CheckAllOperatorCodes()
         {
             object value;
-            foreach (DataRow r in f.OperatorsList.Rows)
+            foreach (DataRow r in Profile.OperatorsList.Rows)
             {
                 value = r["Code"];
                 CheckOperatorCode(ref value, r);

@@ -80,10 +80,10 @@ namespace FM12XXConfigurator.Configuration
         private void outScenarioComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Committed first, so the count sees the new scenario.
-            if (f != null)
+            if (Profile != null)
             {
                 EndEdit();
-                BytesAvailable.CheckBytesAvailable(f, (Control)sender);
+                BytesAvailable.CheckBytesAvailable(Profile, (Control)sender);
             }
         }
     }
@@ -108,14 +108,14 @@ namespace FM12XXConfigurator.Configuration
 
         protected override void SetDataBindings()
         {
-            f.IButtonList.ColumnChanging += IButtonList_ColumnChanging;
+            Profile.IButtonList.ColumnChanging += IButtonList_ColumnChanging;
             base.SetDataBindings();
         }
 
         protected override void ClearDataBindings()
         {
             base.ClearDataBindings();
-            f.IButtonList.ColumnChanging -= IButtonList_ColumnChanging;
+            Profile.IButtonList.ColumnChanging -= IButtonList_ColumnChanging;
         }
 
         private static void IButtonList_ColumnChanging(object sender, DataColumnChangeEventArgs e)

@@ -90,13 +90,13 @@ namespace FM12XXConfigurator.Configuration
         {
             base.SetDataBindings();
 
-            _smsBindingSource     = new BindingSource(f.Sms, string.Empty);
+            _smsBindingSource     = new BindingSource(Profile.Sms, string.Empty);
             // The handler is attached before the grid is bound, so every later edit of
             // AuthPhoneNum is checked.
-            f.Securnum.ColumnChanging += Securnum_ColumnChanging;
-            _secureNumBindingSource = new BindingSource(f.Securnum, string.Empty);
-            f.Eventnum.ColumnChanging += Eventnum_ColumnChanging;
-            _eventNumBindingSource = new BindingSource(f.Eventnum, string.Empty);
+            Profile.Securnum.ColumnChanging += Securnum_ColumnChanging;
+            _secureNumBindingSource = new BindingSource(Profile.Securnum, string.Empty);
+            Profile.Eventnum.ColumnChanging += Eventnum_ColumnChanging;
+            _eventNumBindingSource = new BindingSource(Profile.Eventnum, string.Empty);
 
             smsLoginTextBox.DataBindings.Add("Text", _smsBindingSource, "SmsLogin");
             smsLoginTextBox.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
@@ -124,8 +124,8 @@ namespace FM12XXConfigurator.Configuration
         {
             base.ClearDataBindings();
 
-            f.Securnum.ColumnChanging -= Securnum_ColumnChanging;
-            f.Eventnum.ColumnChanging -= Eventnum_ColumnChanging;
+            Profile.Securnum.ColumnChanging -= Securnum_ColumnChanging;
+            Profile.Eventnum.ColumnChanging -= Eventnum_ColumnChanging;
             // Each of these controls has a single binding, so clearing DataBindings removes
             // exactly what SetDataBindings added.
             smsLoginTextBox.DataBindings.Clear();
@@ -173,9 +173,9 @@ namespace FM12XXConfigurator.Configuration
 
         private void CheckPhoneValues()
         {
-            foreach (var securNumRow in f.Securnum.Rows)
+            foreach (var securNumRow in Profile.Securnum.Rows)
                 CheckPhoneNumber(Convert.ToString(((DataRow)securNumRow)["AuthPhoneNum"]), (DataRow)securNumRow);
-            foreach (var eventNumRow in f.Eventnum.Rows)
+            foreach (var eventNumRow in Profile.Eventnum.Rows)
                 CheckPhoneNumber(Convert.ToString(((DataRow)eventNumRow)["AuthPhoneNum"]), (DataRow)eventNumRow);
         }
 
@@ -303,7 +303,7 @@ namespace FM12XXConfigurator.Configuration
         private void smsWeekTimeButton_Click(object sender, EventArgs e)
         {
             // Assumes SSMSWTime has at least one row with a string WeekTime.
-            string weekTimeString = (string)f.SSMSWTime.Rows[0]["WeekTime"];
+            string weekTimeString = (string)Profile.SSMSWTime.Rows[0]["WeekTime"];
             using (var weekTimeForm = new WeekTimeForm(weekTimeString, Resources.SmsWeekTimeSettings))
             {
                 weekTimeForm.ShowDialog();
@@ -312,7 +312,7 @@ namespace FM12XXConfigurator.Configuration
                 switch (weekTimeForm.DialogResult)
                 {
                     case DialogResult.OK:
-                        f.SSMSWTime.Rows[0]["WeekTime"] = weekTimeForm.WeekTimeString;
+                        Profile.SSMSWTime.Rows[0]["WeekTime"] = weekTimeForm.WeekTimeString;
                         break;
                     case DialogResult.Cancel:
                         break;

@@ -39,7 +39,7 @@ namespace FM12XXConfigurator.Configuration
                 EndEdit();
                 ClearDataBindings();
                 _table = value;
-                if (f != null)
+                if (Profile != null)
                 {
                     SetDataBindings();
                 }
@@ -61,7 +61,7 @@ namespace FM12XXConfigurator.Configuration
             base.SetDataBindings();
             // A view of its own, since a filter set on the table's default view would filter every
             // page bound to the table.
-            _bindingSource = new BindingSource(new DataView(f.Tables[_table]), string.Empty);
+            _bindingSource = new BindingSource(new DataView(Profile.Tables[_table]), string.Empty);
             _bindingSource.Filter = _filter;
             grid.DataSource = _bindingSource;
         }
@@ -75,7 +75,7 @@ namespace FM12XXConfigurator.Configuration
 
         private void grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            foreach (DataColumn column in f.Tables[_table].PrimaryKey)
+            foreach (DataColumn column in Profile.Tables[_table].PrimaryKey)
             {
                 if (grid.Columns.Contains(column.ColumnName))
                 {

@@ -73,7 +73,7 @@ namespace FM12XXConfigurator.Configuration
             base.SetDataBindings();
             foreach (string table in _tables)
             {
-                var source = new BindingSource(f.Tables[table], string.Empty);
+                var source = new BindingSource(Profile.Tables[table], string.Empty);
                 _bindingSources.Add(source);
                 foreach (Control editor in TableBox(table).Controls[0].Controls)
                 {

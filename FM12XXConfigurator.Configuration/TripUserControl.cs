@@ -88,7 +88,7 @@ namespace FM12XXConfigurator.Configuration
 
       // A fresh BindingSource is made on each rebinding; ClearDataBindings must run first or the
       // controls get a second binding on the same property.
-      this._bindingSource = new BindingSource(this.f.Trip, string.Empty);
+      this._bindingSource = new BindingSource(this.Profile.Trip, string.Empty);
       this.tripDetectionStatusComboBox.DataBindings.Add(
         "SelectedValue", this._bindingSource, "Enable");
       // Pushing the value on every change, not only on validation, lets the dependent controls and
@@ -112,7 +112,7 @@ namespace FM12XXConfigurator.Configuration
         DataSourceUpdateMode.OnPropertyChanged;
 
       // 29 is passed through to the SMS event control unchanged.
-      this.smsEventUserControl1.SetDataBindings(this.f, 29);
+      this.smsEventUserControl1.SetDataBindings(this.Profile, 29);
     }
 
     protected override void ClearDataBindings()
@@ -147,7 +147,7 @@ namespace FM12XXConfigurator.Configuration
       // the SMS event enabling below.
       if (((ComboBox)sender).SelectedIndex == 1) // Enable
       {
-        BytesAvailable.CheckBytesAvailable(this.f, (Control)sender);
+        BytesAvailable.CheckBytesAvailable(this.Profile, (Control)sender);
       }
 
       this.smsEventUserControl1.Enabled = ((ComboBox)sender).SelectedIndex == 1;
