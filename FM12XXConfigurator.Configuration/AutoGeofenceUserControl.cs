@@ -161,7 +161,7 @@ namespace FM12XXConfigurator.Configuration
             autoGeofencingEventComboBox.DataBindings.Clear();
             autoGeofencingRadiusNumericUpDown.DataBindings.Clear();
 
-            autoGeofencingSmsEventUserControl._ClearDataBindings();
+            autoGeofencingSmsEventUserControl.ClearDataBindings();
         }
 
         #endregion

@@ -493,8 +493,8 @@ namespace FM12XXConfigurator.Configuration
             autoGeofencingPriorityComboBox.DataBindings.Clear();
             autoGeofencingEventComboBox.DataBindings.Clear();
             autoGeofencingRadiusNumericUpDown.DataBindings.Clear();
-            geofencingSmsEventUserControl._ClearDataBindings();
-            autoGeofencingSmsEventUserControl._ClearDataBindings();
+            geofencingSmsEventUserControl.ClearDataBindings();
+            autoGeofencingSmsEventUserControl.ClearDataBindings();
         }
 
         private void zoneComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -232,7 +232,7 @@ namespace FM12XXConfigurator.Configuration
             lowLevelNumericUpDown.DataBindings.Clear();
             eventsComboBox.DataBindings.Clear();
             avgNumericUpDown.DataBindings.Clear();
-            smsEventUserControl1._ClearDataBindings();
+            smsEventUserControl1.ClearDataBindings();
         }
         #endregion
 

@@ -124,7 +124,7 @@ namespace FM12XXConfigurator.Configuration
       this.ignitionOffTimoutNumericUpDown.DataBindings.Clear();
       this.continuousDistanceCountingComboBox.DataBindings.Clear();
 
-      this.smsEventUserControl1._ClearDataBindings();
+      this.smsEventUserControl1.ClearDataBindings();
     }
 
     private void CheckEnable()

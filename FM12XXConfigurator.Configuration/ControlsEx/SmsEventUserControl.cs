@@ -83,7 +83,7 @@ namespace FM12XXConfigurator.Configuration.ControlsEx
             textTextBox.DataBindings.Add("Text", _bindingSource, "Text", false, DataSourceUpdateMode.OnPropertyChanged);
         }
 
-        public void _ClearDataBindings()
+        public void ClearDataBindings()
         {
             enableComboBox.DataBindings.Clear();
             numberIndexComboBox.DataBindings.Clear();
