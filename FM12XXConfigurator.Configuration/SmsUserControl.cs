@@ -29,7 +29,7 @@ namespace FM12XXConfigurator.Configuration
         /// Must stay equal to MaxInputLength on both phone columns, or pasted text could be longer
         /// than typed text.
         /// </summary>
-        private const int    DEFAULT_PHONE_NUMBER_LENGTH = 16;
+        private const int    MAX_PHONE_NUMBER_LENGTH = 16;
 
         private BindingSource _smsBindingSource;
         private BindingSource _secureNumBindingSource;
@@ -141,9 +141,9 @@ namespace FM12XXConfigurator.Configuration
         {
             // SelectedValue must be a boxed byte because of smsSettings. Any nonzero value shows
             // the server label and enables the week time button.
-            bool smsSettings = Convert.ToBoolean((byte)smsSettingsComboBox.SelectedValue);
-            serverNumberLabel.Visible = smsSettings;
-            smsWeekTimeButton.Enabled = smsSettings;
+            bool smsEnabled = Convert.ToBoolean((byte)smsSettingsComboBox.SelectedValue);
+            serverNumberLabel.Visible = smsEnabled;
+            smsWeekTimeButton.Enabled = smsEnabled;
         }
 
         private void ValidateTextBox(TextBox textBox)
@@ -210,8 +210,8 @@ namespace FM12XXConfigurator.Configuration
                             // Spaces are removed, then the text is cut to 16 characters to match
                             // the column's MaxInputLength.
                             string field = fields[0].Replace(" ", string.Empty);
-                            if (field.Length > DEFAULT_PHONE_NUMBER_LENGTH)
-                                field = field.Substring(0, DEFAULT_PHONE_NUMBER_LENGTH).ToString();
+                            if (field.Length > MAX_PHONE_NUMBER_LENGTH)
+                                field = field.Substring(0, MAX_PHONE_NUMBER_LENGTH).ToString();
                             // Writing the cell goes through the binding to the row, which raises
                             // ColumnChanging and runs the phone check. The error text is then
                             // refreshed for that row.
@@ -346,8 +346,8 @@ namespace FM12XXConfigurator.Configuration
                         if (fields.Length >= 1)
                         {
                             string field = fields[0].Replace(" ", string.Empty);
-                            if (field.Length > DEFAULT_PHONE_NUMBER_LENGTH)
-                                field = field.Substring(0, DEFAULT_PHONE_NUMBER_LENGTH).ToString();
+                            if (field.Length > MAX_PHONE_NUMBER_LENGTH)
+                                field = field.Substring(0, MAX_PHONE_NUMBER_LENGTH).ToString();
                             eventNumbersNumberedDataGridView.Rows[realRow].Cells["SMSAuthPhoneNum"].Value = field;
                             eventNumbersNumberedDataGridView.UpdateRowErrorText(realRow);
                             eventNumbersNumberedDataGridView.Rows[realRow].Cells["SMSAuthPhoneNum"].Selected = true;
