@@ -154,7 +154,7 @@ namespace FM12XXConfigurator.Configuration
                             string vl = values[0].Replace(" ", string.Empty);
                             if (vl.Length > MAX_OPERATOR_CODE_LENGTH)
                             {
-                                vl = vl.Substring(0, MAX_OPERATOR_CODE_LENGTH).ToString();
+                                vl = vl.Substring(0, MAX_OPERATOR_CODE_LENGTH);
                             }
                             operatorsNumberedDataGridView.Rows[j].Cells[0].Value = vl;
                             // Refreshes the row's error display after the value is set through

@@ -211,7 +211,7 @@ namespace FM12XXConfigurator.Configuration
                             // the column's MaxInputLength.
                             string field = fields[0].Replace(" ", string.Empty);
                             if (field.Length > MAX_PHONE_NUMBER_LENGTH)
-                                field = field.Substring(0, MAX_PHONE_NUMBER_LENGTH).ToString();
+                                field = field.Substring(0, MAX_PHONE_NUMBER_LENGTH);
                             // Writing the cell goes through the binding to the row, which raises
                             // ColumnChanging and runs the phone check. The error text is then
                             // refreshed for that row.
@@ -272,11 +272,11 @@ namespace FM12XXConfigurator.Configuration
             if (proposedValue == null)
                 proposedValue = string.Empty;
             // Stored in a field, so each call overwrites the previous row's match.
-            phoneMatch = phoneNumberRegex.Match(proposedValue.ToString());
+            phoneMatch = phoneNumberRegex.Match(proposedValue);
             // Empty input has no match and passes, so a blank row never gets an error. Any other
             // text must be exactly one run of digits, optionally led by '+'.
-            if ( !phoneMatch.Success && proposedValue.ToString().Length > 0 ||
-                phoneMatch.Success && phoneMatch.Groups["phoneNumber"].Length != proposedValue.ToString().Length)
+            if ( !phoneMatch.Success && proposedValue.Length > 0 ||
+                phoneMatch.Success && phoneMatch.Groups["phoneNumber"].Length != proposedValue.Length)
             {
                 row.RowError = "This is not a phone number";
                 row.SetColumnError("AuthPhoneNum", "Phone number cannot be " + proposedValue);
@@ -347,7 +347,7 @@ namespace FM12XXConfigurator.Configuration
                         {
                             string field = fields[0].Replace(" ", string.Empty);
                             if (field.Length > MAX_PHONE_NUMBER_LENGTH)
-                                field = field.Substring(0, MAX_PHONE_NUMBER_LENGTH).ToString();
+                                field = field.Substring(0, MAX_PHONE_NUMBER_LENGTH);
                             eventNumbersNumberedDataGridView.Rows[realRow].Cells["SMSAuthPhoneNum"].Value = field;
                             eventNumbersNumberedDataGridView.UpdateRowErrorText(realRow);
                             eventNumbersNumberedDataGridView.Rows[realRow].Cells["SMSAuthPhoneNum"].Selected = true;
