@@ -118,7 +118,7 @@ namespace FM12XXConfigurator.Configuration
             if (e.KeyCode == Keys.V && e.Control)
             {
                 string[] clipboardLines;
-                int startingRowIndex, maxLength, mxRows;
+                int startingRowIndex, linesToPaste, rowCount;
                 DataGridView dgv = sender as DataGridView;
                 string clipboardText = Clipboard.GetText();
                 // Lines are split on CRLF only, and blank lines are dropped.
@@ -132,16 +132,16 @@ namespace FM12XXConfigurator.Configuration
                      select c).ToList();
                 if (selectedCells.Count > 0)
                 {
-                    mxRows = operatorsNumberedDataGridView.Rows.Count;
+                    rowCount = operatorsNumberedDataGridView.Rows.Count;
                     // Pasting starts at the topmost selected row. If nothing is selected, the
                     // paste is ignored.
                     startingRowIndex = selectedCells[0].RowIndex;
                     // Lines past the last row are dropped. For example, starting at row 8 of 10
                     // with 5 lines pastes only 2.
-                    maxLength = (startingRowIndex + clipboardLines.Length <= mxRows) ?
-                        clipboardLines.Length : mxRows - startingRowIndex;
+                    linesToPaste = (startingRowIndex + clipboardLines.Length <= rowCount) ?
+                        clipboardLines.Length : rowCount - startingRowIndex;
                     for (int i = 0, j = startingRowIndex;
-                        i < maxLength;
+                        i < linesToPaste;
                         i++, j++)
                     {
                         string[] values =
@@ -151,12 +151,12 @@ namespace FM12XXConfigurator.Configuration
                         if (values.Length >= 1)
                         {
                             // Only the first tab-separated field is used, with its spaces removed.
-                            string vl = values[0].Replace(" ", string.Empty);
-                            if (vl.Length > MAX_OPERATOR_CODE_LENGTH)
+                            string code = values[0].Replace(" ", string.Empty);
+                            if (code.Length > MAX_OPERATOR_CODE_LENGTH)
                             {
-                                vl = vl.Substring(0, MAX_OPERATOR_CODE_LENGTH);
+                                code = code.Substring(0, MAX_OPERATOR_CODE_LENGTH);
                             }
-                            operatorsNumberedDataGridView.Rows[j].Cells[0].Value = vl;
+                            operatorsNumberedDataGridView.Rows[j].Cells[0].Value = code;
                             // Refreshes the row's error display after the value is set through
                             // ColumnChanging.
                             operatorsNumberedDataGridView.UpdateRowErrorText(j);
@@ -217,9 +217,9 @@ namespace FM12XXConfigurator.Configuration
             }
         }
 
-        private void CheckOperatorCode(ref object eProposedValue, DataRow row)
+        private void CheckOperatorCode(ref object proposedValue, DataRow row)
         {
-            string stringValue = Convert.ToString(eProposedValue);
+            string stringValue = Convert.ToString(proposedValue);
             operatorCodeMatch = operatorCodeRegex.Match(stringValue);
             if ((!operatorCodeMatch.Success &&
                 stringValue.Length > 0) ||
@@ -229,12 +229,12 @@ namespace FM12XXConfigurator.Configuration
                 row.RowError =
                     "This is not a operator code, only numbers allowed";
                 row.SetColumnError("Code",
-                    "Operator code cannot be " + eProposedValue);
+                    "Operator code cannot be " + proposedValue);
             }
             else if (stringValue.Length == 0)
             {
                 // Empty input becomes 0 and clears any earlier error on the row.
-                eProposedValue = 0;
+                proposedValue = 0;
                 if (row.HasErrors)
                 {
                     row.ClearErrors();
