@@ -32,7 +32,7 @@ namespace FM12XXConfigurator.Configuration
             operatorsNumberedDataGridView.AutoGenerateColumns = false;
             // This runs after InitializeComponent, so it replaces the designer's limit of 6. The
             // tooltip below reads the value back and shows 7.
-            HomeOperatorCodeTextBox.MaxLength = 7;
+            HomeOperatorCodeTextBox.MaxLength = MAX_OPERATOR_CODE_LENGTH;
             HomeOperatorCodeTextBox.TextChanged +=
                 new EventHandler(HomeOperatorCodeTextBox_TextChanged);
 
