@@ -18,9 +18,9 @@ namespace FM12XXConfigurator.Configuration
 
         private static readonly KeyValuePair<string, byte>[] ioPropertyPriority = new KeyValuePair<string, byte>[]
                                                                                       {
-                                                                                          new KeyValuePair<string, byte>(Resources.Priority_Low, (byte)0),
-                                                                                          new KeyValuePair<string, byte>(Resources.Priority_High, (byte)1),
-                                                                                          new KeyValuePair<string, byte>(Resources.Priority_Panic, (byte)2),
+                                                                                          new KeyValuePair<string, byte>(Resources.Priority_Low, 0),
+                                                                                          new KeyValuePair<string, byte>(Resources.Priority_High, 1),
+                                                                                          new KeyValuePair<string, byte>(Resources.Priority_Panic, 2),
                                                                                       };
         private static readonly KeyValuePair<string, byte>[] ioPropertyEvents = new KeyValuePair<string, byte>[]
                                                                                {
