@@ -40,7 +40,8 @@ namespace FM12XXConfigurator.Protocol.Requesting
 
         public int GetHashCode(object obj)
         {
-            return obj.GetHashCode();
+            // Cutting keeps the whole part, so doubles that Equals takes as equal hash alike.
+            return Math.Truncate((double) obj).GetHashCode();
         }
     }
 
