@@ -604,9 +604,9 @@ namespace Jalterex.Gps
 
         public static PointDirection Direction(IGpsLocation lineStartPoint, IGpsLocation lineEndPoint, IGpsLocation point)
         {
-            // Compares the point with the line's latitude at the point's longitude. Positive means
-            // the point lies south of the line, and this reads as Right.
-            var m = (((lineEndPoint.Lat - lineStartPoint.Lat) / (lineEndPoint.Long - lineStartPoint.Long)) * (point.Long - lineStartPoint.Long) - point.Lat + lineStartPoint.Lat);
+            // The cross product of the line's direction and the point's offset from its start.
+            // Positive means the point lies to the right looking from the start to the end.
+            var m = (lineEndPoint.Lat - lineStartPoint.Lat) * (point.Long - lineStartPoint.Long) - (point.Lat - lineStartPoint.Lat) * (lineEndPoint.Long - lineStartPoint.Long);
             if (m > 0)
                 return PointDirection.Right;
             else if (m < 0)

@@ -205,15 +205,6 @@ namespace Jalterex.Gps
                                     {
                                         sb.Append(ToStringDelimiter);
                                     }
-                                    if (showParent && placeField.Parent != null)
-                                    {
-                                        sb.Append(placeField.Parent.Name);
-                                        if (sb.Length > 0)
-                                        {
-                                            sb.Append(ToStringSpace);
-                                        }
-                                    }
-
                                     if (!showParent || placeField.Parent != null)
                                     {
                                         if (delimiterPending)
@@ -221,6 +212,15 @@ namespace Jalterex.Gps
                                             sb.Append(ToStringDelimiter);
                                         }
                                         delimiterPending = false;
+
+                                        if (showParent && placeField.Parent != null)
+                                        {
+                                            sb.Append(placeField.Parent.Name);
+                                            if (sb.Length > 0)
+                                            {
+                                                sb.Append(ToStringSpace);
+                                            }
+                                        }
 
                                         if (withDist)
                                         {

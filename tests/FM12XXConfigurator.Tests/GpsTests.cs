@@ -71,6 +71,11 @@ namespace FM12XXConfigurator.Tests
             Assert.Equal("Vilnius", place.ToString("{5}"));
             // Type 4 needs a street parent, which the place lacks, so type 5 is taken.
             Assert.Equal("Vilnius", place.ToString("{4&1|5}"));
+            // {s} puts the delimiter before the address's street, not between the two.
+            var street = new PlaceField("Gedimino", PlaceFieldType.Street, 3);
+            place.Fields.Add(street);
+            place.Fields.Add(new PlaceField("12", PlaceFieldType.Address, 3) { Parent = street });
+            Assert.Equal("Vilnius, Gedimino 12", place.ToString("{5}{s}{&3}"));
         }
 
         [Fact]
@@ -82,6 +87,8 @@ namespace FM12XXConfigurator.Tests
             GpsLocation crossing = GpsUtil.IntersectionPoint(origin, new GpsLocation(2, 2), new GpsLocation(2, 0), new GpsLocation(0, 2));
             Assert.Equal(1, crossing.Lat, 6);
             Assert.Equal(1, crossing.Long, 6);
+            // North of a line running west is on its right.
+            Assert.Equal(GpsUtil.PointDirection.Right, GpsUtil.Direction(new GpsLocation(0, 1), origin, new GpsLocation(1, 0.5)));
         }
     }
 }
