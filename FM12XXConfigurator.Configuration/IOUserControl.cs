@@ -258,14 +258,15 @@ namespace FM12XXConfigurator.Configuration
                 int index = _bindingSource.Find("IOId", ioPropertyComboBox.SelectedIndex);
                 if (index != -1)
                 {
+                    // Read the stored status before moving to the row and swapping the list. A
+                    // status the current list lacks (Analog on the Enable list), and assigning
+                    // DataSource, reset the selection and raise enableComboBox_SelectedIndexChanged,
+                    // and the OnPropertyChanged binding can then write that reset value into the
+                    // row. The value read here is put back afterwards.
+                    byte status = Profile.IO[index].Enable;
                     _bindingSource.Position = index;
 
                     smsEventUserControl1.Position = ioPropertyComboBox.SelectedIndex;
-                    // Read the stored status before swapping the list. Assigning DataSource resets
-                    // the selection and raises enableComboBox_SelectedIndexChanged, and the
-                    // OnPropertyChanged binding can then write that reset value into the row. The
-                    // value read here is put back afterwards.
-                    byte status = Profile.IO[index].Enable;
 
                     // This tests the row position, not the IOId. It picks channel 2 only while
                     // Profile.IO rows are in IOId order.

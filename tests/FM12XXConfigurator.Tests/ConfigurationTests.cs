@@ -253,8 +253,19 @@ namespace FM12XXConfigurator.Tests
                     form.Show();
                     Application.DoEvents();
 
+                    // The page's own status box sits beside the IO list; the SMS part has one too.
+                    var ioComboBox = Find<ComboBox>(page, "ioPropertyComboBox");
+                    var statusComboBox = Find<ComboBox>(ioComboBox.Parent, "enableComboBox");
                     Assert.False(profile.IO[0].IsNull("Enable"));
-                    Assert.Equal("Disable", Find<ComboBox>(page, "enableComboBox").Text);
+                    Assert.Equal("Disable", statusComboBox.Text);
+
+                    // An analog IO 2 stays analog after another IO was shown.
+                    ioComboBox.SelectedIndex = 2;
+                    statusComboBox.SelectedValue = (byte)IOStatus.Analog;
+                    ioComboBox.SelectedIndex = 1;
+                    ioComboBox.SelectedIndex = 2;
+                    Assert.Equal((byte)IOStatus.Analog, profile.IO[2].Enable);
+                    Assert.Equal((byte)IOStatus.Analog, statusComboBox.SelectedValue);
                 }
             });
         }
