@@ -302,6 +302,9 @@ namespace FM12XXConfigurator.Configuration
 
         private void smsWeekTimeButton_Click(object sender, EventArgs e)
         {
+            // Before a profile is set there is no week time to edit.
+            if (Profile == null)
+                return;
             // Assumes SSMSWTime has at least one row with a string WeekTime.
             string weekTimeString = (string)Profile.SSMSWTime.Rows[0]["WeekTime"];
             using (var weekTimeForm = new WeekTimeForm(weekTimeString, Resources.SmsWeekTimeSettings))

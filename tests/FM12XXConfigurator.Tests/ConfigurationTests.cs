@@ -271,7 +271,7 @@ namespace FM12XXConfigurator.Tests
         }
 
         [Fact]
-        public void WeekTimeForm_KeepsEveryValueOfTheWeekTime()
+        public void SmsWeekTime_FormKeepsEveryValueAndTheButtonNeedsAProfile()
         {
             const string weekTime = "85,1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,16,17,255,255";
             OnUi(() =>
@@ -279,6 +279,16 @@ namespace FM12XXConfigurator.Tests
                 using (var form = new WeekTimeForm(weekTime, "Week time"))
                 {
                     Assert.Equal(weekTime, form.WeekTimeString);
+                }
+
+                // Before a profile is set, the SMS page's week time button has nothing to open.
+                using (var form = new Form())
+                {
+                    var page = new SmsUserControl();
+                    form.Controls.Add(page);
+                    form.Show();
+                    Find<ComboBox>(page, "smsSettingsComboBox").SelectedValue = (byte)1;
+                    Find<Button>(page, "smsWeekTimeButton").PerformClick();
                 }
             });
         }
