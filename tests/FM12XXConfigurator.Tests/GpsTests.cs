@@ -62,7 +62,7 @@ namespace FM12XXConfigurator.Tests
         }
 
         [Fact]
-        public void PlaceTextSkipsEmptyNamesAndTriesLaterAlternatives()
+        public void PlaceTextSkipsEmptyNamesTriesLaterAlternativesAndDelimitsBeforeTheStreet()
         {
             var place = new Place();
             place.Fields.Add(new PlaceField("", (PlaceFieldType)5, 1));
@@ -79,7 +79,7 @@ namespace FM12XXConfigurator.Tests
         }
 
         [Fact]
-        public void AngleAndIntersectionPointOfPlaneLines()
+        public void AngleIntersectionPointAndSideOfPlaneLines()
         {
             var origin = new GpsLocation(0, 0);
             Assert.Equal(45, GpsUtil.Angle(new GpsLocation(0, 1), new GpsLocation(1, 1), origin), 6);
